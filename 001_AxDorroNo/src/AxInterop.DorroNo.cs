@@ -19,6 +19,8 @@ namespace AxDorroNo
         }
     }
 
+    public delegate void IKDPhoneEvents_OnExtPhoneChangedEventHandler(object sender, IKDPhoneEvents_OnExtPhoneChangedEvent e);
+
     public class IKDPhoneEvents_OnToneDetectedEvent
     {
 
@@ -33,6 +35,8 @@ namespace AxDorroNo
             this.callHandle = callHandle;
         }
     }
+
+    public delegate void IKDPhoneEvents_OnToneDetectedEventHandler(object sender, IKDPhoneEvents_OnToneDetectedEvent e);
     /// <summary>
     /// One event carries both a string and a numeric value. The typeOfInfo value tells listeners
     /// which of the two to read.
@@ -58,6 +62,8 @@ namespace AxDorroNo
         }
     }
 
+    public delegate void IKDPhoneEvents_OnCallInfoEventHandler(object sender, IKDPhoneEvents_OnCallInfoEvent e);
+
     public class IKDPhoneEvents_OnCallStateEvent
     {
 
@@ -80,6 +86,8 @@ namespace AxDorroNo
             this.callHandle = callHandle;
         }
     }
+
+    public delegate void IKDPhoneEvents_OnCallStateEventHandler(object sender, IKDPhoneEvents_OnCallStateEvent e);
 
     /// <summary>
     /// The error code arrives next to the number and name and is stored without any check.
@@ -105,6 +113,8 @@ namespace AxDorroNo
             this.callHandle = callHandle;
         }
     }
+
+    public delegate void IKDPhoneEvents_OnCalledIDEventHandler(object sender, IKDPhoneEvents_OnCalledIDEvent e);
     /// <summary>
     /// The consult state keeps its own handle alongside the handle of the primary call it belongs
     /// to. That lets listeners tie the two calls together.
@@ -129,6 +139,8 @@ namespace AxDorroNo
             this.primaryCallHandle = primaryCallHandle;
         }
     }
+
+    public delegate void IKDPhoneEvents_OnConsultCallStateEventHandler(object sender, IKDPhoneEvents_OnConsultCallStateEvent e);
 }
 namespace AxDorroNo
 {
@@ -147,6 +159,8 @@ namespace AxDorroNo
             this.onHook = onHook;
         }
     }
+
+    public delegate void IKDPhoneEvents_OnHookStateEventHandler(object sender, IKDPhoneEvents_OnHookStateEvent e);
 
     public class IKDPhoneEvents_OnCallerIDEvent
     {
@@ -169,6 +183,8 @@ namespace AxDorroNo
         }
     }
 
+    public delegate void IKDPhoneEvents_OnCallerIDEventHandler(object sender, IKDPhoneEvents_OnCallerIDEvent e);
+
     public class IKDPhoneEvents_OnFaxToneDetectedEvent
     {
 
@@ -180,6 +196,8 @@ namespace AxDorroNo
             this.callHandle = callHandle;
         }
     }
+
+    public delegate void IKDPhoneEvents_OnFaxToneDetectedEventHandler(object sender, IKDPhoneEvents_OnFaxToneDetectedEvent e);
 
     /// <summary>
     /// The digit arrives as a string, not a char, and is stored exactly as passed.
@@ -198,6 +216,8 @@ namespace AxDorroNo
         }
     }
 
+    public delegate void IKDPhoneEvents_OnDigitDetectedEventHandler(object sender, IKDPhoneEvents_OnDigitDetectedEvent e);
+
     public class IKDPhoneEvents_OnBeforeDisconnectEvent
     {
 
@@ -209,6 +229,8 @@ namespace AxDorroNo
             this.callHandle = callHandle;
         }
     }
+
+    public delegate void IKDPhoneEvents_OnBeforeDisconnectEventHandler(object sender, IKDPhoneEvents_OnBeforeDisconnectEvent e);
 
     public class IKDPhoneEvents_OnLineStateEvent
     {
@@ -224,6 +246,8 @@ namespace AxDorroNo
             this.param1 = param1;
         }
     }
+
+    public delegate void IKDPhoneEvents_OnLineStateEventHandler(object sender, IKDPhoneEvents_OnLineStateEvent e);
 }
 
 namespace AxDorroNo

@@ -732,6 +732,8 @@ namespace AxDorroNo
         }
     }
 
+    public delegate void IKDSerialPortEvents_OnReceiveDataMemEventHandler(object sender, IKDSerialPortEvents_OnReceiveDataMemEvent e);
+
     public class IKDSerialPortEvents_OnPortStateEvent
     {
         public DorroNo.TxPortState portState;
@@ -743,6 +745,8 @@ namespace AxDorroNo
             this.param1 = param1;
         }
     }
+
+    public delegate void IKDSerialPortEvents_OnPortStateEventHandler(object sender, IKDSerialPortEvents_OnPortStateEvent e);
 
     /// <summary>
     /// displayHandle is the one field the multicaster reads back after the handlers run, so it is
@@ -761,6 +765,8 @@ namespace AxDorroNo
             this.displayHandle = displayHandle;
         }
     }
+
+    public delegate void IKDSerialPortEvents_OnReceiveDataEventHandler(object sender, IKDSerialPortEvents_OnReceiveDataEvent e);
 
     /// <summary>
     /// Sink object that the control calls for each event. Each callback wraps its arguments in an

@@ -39,4 +39,6 @@ namespace AxDorroNo
       }
       #endregion
    }
+
+   public delegate void IKDFaxEvents_OnFaxStateEventHandler(object sender, IKDFaxEvents_OnFaxStateEvent e);
 }

@@ -43,4 +43,6 @@ namespace AxDorroNo
       }
       #endregion
    }
+
+   public delegate void IKDFaxEvents_OnPageProgressEventHandler(object sender, IKDFaxEvents_OnPageProgressEvent e);
 }

@@ -39,4 +39,6 @@ namespace AxDorroNo
       }
       #endregion
    }
+
+   public delegate void IKDVoiceEvents_OnSoundStateEventHandler(object sender, IKDVoiceEvents_OnSoundStateEvent e);
 }

@@ -25,4 +25,6 @@ namespace AxDorroNo
       }
       #endregion
    }
+
+   public delegate void IKDVoiceEvents_OnTimerPlayEventHandler(object sender, IKDVoiceEvents_OnTimerPlayEvent e);
 }

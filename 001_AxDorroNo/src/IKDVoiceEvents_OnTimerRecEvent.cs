@@ -25,4 +25,6 @@ namespace AxDorroNo
       }
       #endregion
    }
+
+   public delegate void IKDVoiceEvents_OnTimerRecEventHandler(object sender, IKDVoiceEvents_OnTimerRecEvent e);
 }

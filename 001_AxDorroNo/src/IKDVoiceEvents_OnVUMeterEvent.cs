@@ -25,4 +25,6 @@ namespace AxDorroNo
       }
       #endregion
    }
+
+   public delegate void IKDVoiceEvents_OnVUMeterEventHandler(object sender, IKDVoiceEvents_OnVUMeterEvent e);
 }

@@ -4,138 +4,46 @@ namespace DorroNo {
     using System.Security.Permissions;
 
     // Enum declarations
-    public enum TxWaitResult : int {
-        /// <summary>
-        /// The members are declared out of numeric order, and both failure codes are negative. Test
-        /// for a particular result by its name, not by the order the values appear in.
-        /// </summary>
-        wErrTimeOut = -2,
-        wOk = 0,
-        wError = -1,
-    }
-
-    /// <summary>
-    /// Each value must equal the number the COM component sends across the boundary. Renumbering a
-    /// member silently changes how incoming events are read. The same applies to every enum in this
-    /// file.
-    /// </summary>
-    public enum TxPortState : int {
-        pstOutputBufEmpty = 4,
-    }
-
-    public enum TxSpeakingState : int {
-        spkUnknown = 0,
-        spkIdle = 1,
-        spkSpeaking = 2,
-        spkPaused = 3,
-    }
-
-    public enum TxSpeakState : int {
-        spksStarted = 1,
-        spksDone = 2,
-    }
-
-    public enum TxTypeOfDlg : int {
-        dlgVoice = 1,
-    }
-
-    public enum TxLineState : int {
-        lncIdle = 0,
-        lncRingOn = 1,
-        lncRingOff = 2,
-        lncDialing = 3,
-        lncBusyTone = 4,
-        lncFaxTone = 5,
-        lncDataTone = 6,
-        lncCallerID = 7,
-        lncWink = 8,
-        /// <summary>
-        /// The numbering jumps from 8 to 50, 100 and 9999. The gaps are part of the component's
-        /// numbering and must not be closed up. A switch over this enum also needs a default branch
-        /// for any value not listed here.
-        /// </summary>
-        lncLoopOpened = 50,
-        lncLoopClosed = 51,
-        lncDetectError = 100,
-        lncDetectLoopCurrentOn = 101,
-        lncDetectLoopCurrentOff = 102,
-        lndProbableFax = 103,
-        lndProbableData = 104,
-        lncError = 9999,
-    }
-
-    public enum TxConsultCallState : int {
-        clcIdle = 0,
-        clcActive = 1,
-        clcOnHold = 2,
-        clcRinging = 3,
-        clcDialing = 4,
-        clcBusy = 5,
-        clcNoAnswer = 6,
-        clcDisconnected = 7,
-        clcError = 9999,
-    }
-
-    public enum TxExtPhoneState : int {
-        extOnHook = 0,
-        extOffHook = 1,
-        extFlash = 2,
-    }
-
     // TypeLib Event Delegates
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnConsultCallStateEventHandler([System.Runtime.InteropServices.In] DorroNo.TxConsultCallState CallState, [System.Runtime.InteropServices.In] int Param1, [System.Runtime.InteropServices.In] int ConsultCallHandle, [System.Runtime.InteropServices.In] int PrimaryCallHandle);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnDigitDetectedEventHandler([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Digit, [System.Runtime.InteropServices.In] int CallHandle);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnExtDevAuxChangedEventHandler();
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnExtDevHandSetChangedEventHandler();
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnExtPhoneChangedEventHandler([System.Runtime.InteropServices.In] DorroNo.TxExtPhoneState ExtPhoneState);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnFaxToneDetectedEventHandler([System.Runtime.InteropServices.In] int CallHandle);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnHookStateEventHandler([System.Runtime.InteropServices.In] bool OnHook);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnLineStateEventHandler([System.Runtime.InteropServices.In] DorroNo.TxLineState LineState, [System.Runtime.InteropServices.In] int Param1);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnToneDetectedEventHandler([System.Runtime.InteropServices.In] int RefNum, [System.Runtime.InteropServices.In] int CallHandle);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDSerialPortEvents_OnPortStateEventHandler([System.Runtime.InteropServices.In] DorroNo.TxPortState PortState, [System.Runtime.InteropServices.In] int Param1);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDSerialPortEvents_OnReceiveDataEventHandler([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object Data, [System.Runtime.InteropServices.In] int DataSize, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref int DisplayHandle);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDSerialPortEvents_OnReceiveDataMemEventHandler([System.Runtime.InteropServices.In] int DataPointer, [System.Runtime.InteropServices.In] int DataSize);
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDSerialPortEvents_OnTimerEventHandler();
 
-    [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDSpeakEvents_OnSpeakStateEventHandler([System.Runtime.InteropServices.In] DorroNo.TxSpeakState SpeakState, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StrParam1);
 
@@ -242,6 +150,71 @@ int BufferInFindDataPointer([System.Runtime.InteropServices.In] int StartPos, [S
         [System.Runtime.InteropServices.DispId(202)]
         
 void BufferInAppendDataPointer([System.Runtime.InteropServices.In] int DataPointer, [System.Runtime.InteropServices.In] int DataSize) ;
+        
+        int BufferInDataPointer { get; }
+        
+        [System.Runtime.InteropServices.DispId(48)]
+        bool BufferInEnabled { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(44)]
+        int BufferInSize { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(47)]
+        int BufferInUsed { get; }
+        
+        [System.Runtime.InteropServices.DispId(57)]
+        int ControlLink { get; }
+        
+        [System.Runtime.InteropServices.DispId(56)]
+        TxDataReceiveAs DataReceiveAs { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(14)]
+        bool IsOpened { get; }
+        
+        [System.Runtime.InteropServices.DispId(37)]
+        string LicenseKey { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(38)]
+        string LicenseName { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(50)]
+        TxBaudRate ManualBaudRate { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(51)]
+        TxDataBits ManualDataBits { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(54)]
+        TxHwFlowControl ManualHardwareFlow { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(53)]
+        TxParity ManualParity { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(49)]
+        TxPortNumber ManualPort { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(55)]
+        TxSwFlowControl ManualSoftwareFlow { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(52)]
+        TxStopBits ManualStopBits { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(9)]
+        int MaxReceiveSize { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(10)]
+        int MaxSendSize { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(11)]
+        bool MonitorReceiveData { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(12)]
+        bool TimerEnabled { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(13)]
+        int TimerInterval { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(15)]
+        string Version { get; set; }
     }
 
     /// <summary>
@@ -444,5 +417,86 @@ int MemoryLoadFile([System.Runtime.InteropServices.In] [System.Runtime.InteropSe
         [System.Runtime.InteropServices.DispId(213)]
         
 void MemoryRelease([System.Runtime.InteropServices.In] int MemoryPointer) ;
+        
+        [System.Runtime.InteropServices.DispId(214)]
+        bool AutoRepeat { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(218)]
+        bool BackgroundAutoRepeat { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(216)]
+        bool BackgroundEnabled { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(215)]
+        string BackgroundFiles { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(217)]
+        int BackgroundVolume { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(201)]
+        bool EnableVUMeter { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(27)]
+        int FmtPlayBitsPerSample { get; }
+        
+        [System.Runtime.InteropServices.DispId(28)]
+        int FmtPlayChannels { get; }
+        
+        [System.Runtime.InteropServices.DispId(29)]
+        int FmtPlaySamplesPerSec { get; }
+        
+        [System.Runtime.InteropServices.DispId(30)]
+        int FmtRecBitsPerSample { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(31)]
+        int FmtRecChannels { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(32)]
+        int FmtRecSamplesPerSec { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(1)]
+        string LicenseKey { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(18)]
+        string LicenseName { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(204)]
+        TxListeningAudioState ListeningState { get; }
+        
+        [System.Runtime.InteropServices.DispId(15)]
+        int PlayNumberOfDevs { get; }
+        
+        [System.Runtime.InteropServices.DispId(17)]
+        TxPlayingState PlayingState { get; }
+        
+        [System.Runtime.InteropServices.DispId(16)]
+        int RecNumberOfDevs { get; }
+        
+        [System.Runtime.InteropServices.DispId(19)]
+        TxRecordingState RecordingState { get; }
+        
+        [System.Runtime.InteropServices.DispId(24)]
+        bool SilenceDetectionEnabled { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(25)]
+        int SilenceDetectionLevel { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(26)]
+        int SilenceDetectionSeconds { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(20)]
+        bool TimerPlayEnabled { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(21)]
+        int TimerPlayMilliseconds { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(22)]
+        bool TimerRecEnabled { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(23)]
+        int TimerRecMilliseconds { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(34)]
+        string Version { get; set; }
     }
 }

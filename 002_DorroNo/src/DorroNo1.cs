@@ -110,6 +110,77 @@ namespace DorroNo
         
         [System.Runtime.InteropServices.DispIdAttribute(202)]
         public virtual extern void BufferInAppendDataPointer([System.Runtime.InteropServices.InAttribute()] int DataPointer, [System.Runtime.InteropServices.InAttribute()] int DataSize);
+        
+        public virtual extern int BufferInDataPointer { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(48)]
+        public virtual extern bool BufferInEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(44)]
+        public virtual extern int BufferInSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(47)]
+        public virtual extern int BufferInUsed { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(57)]
+        public virtual extern int ControlLink { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(56)]
+        public virtual extern TxDataReceiveAs DataReceiveAs { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(14)]
+        public virtual extern bool IsOpened { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(37)]
+        public virtual extern string LicenseKey { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(38)]
+        public virtual extern string LicenseName { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(50)]
+        public virtual extern TxBaudRate ManualBaudRate { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(51)]
+        public virtual extern TxDataBits ManualDataBits { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(54)]
+        public virtual extern TxHwFlowControl ManualHardwareFlow { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(53)]
+        public virtual extern TxParity ManualParity { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(49)]
+        public virtual extern TxPortNumber ManualPort { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(55)]
+        public virtual extern TxSwFlowControl ManualSoftwareFlow { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(52)]
+        public virtual extern TxStopBits ManualStopBits { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(9)]
+        public virtual extern int MaxReceiveSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(10)]
+        public virtual extern int MaxSendSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(11)]
+        public virtual extern bool MonitorReceiveData { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(12)]
+        public virtual extern bool TimerEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(13)]
+        public virtual extern int TimerInterval { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(15)]
+        public virtual extern string Version { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        // Events of the source interface, raised through IKDSerialPortEvents_EventProvider.
+        public virtual extern event IKDSerialPortEvents_OnReceiveDataMemEventHandler OnReceiveDataMem;
+        public virtual extern event IKDSerialPortEvents_OnPortStateEventHandler OnPortState;
+        public virtual extern event IKDSerialPortEvents_OnReceiveDataEventHandler OnReceiveData;
+        public virtual extern event IKDSerialPortEvents_OnTimerEventHandler OnTimer;
     }
     /// <summary>
     /// Runtime-callable wrapper for the speech coclass. Its DispIds are numbered independently of
@@ -170,5 +241,8 @@ namespace DorroNo
         
         [System.Runtime.InteropServices.DispIdAttribute(202)]
         public virtual extern int PlayGetDevName([System.Runtime.InteropServices.InAttribute()] int DevID, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string Name);
+
+        // Events of the source interface, raised through IKDSpeakEvents_EventProvider.
+        public virtual extern event IKDSpeakEvents_OnSpeakStateEventHandler OnSpeakState;
     }
 }

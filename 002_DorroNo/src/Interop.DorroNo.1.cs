@@ -185,6 +185,15 @@ namespace DorroNo {
         ccsDialTone = 10,
         
         ccsRingBack = 11,
+        clcIdle = 0,
+        clcActive = 1,
+        clcOnHold = 2,
+        clcRinging = 3,
+        clcDialing = 4,
+        clcBusy = 5,
+        clcNoAnswer = 6,
+        clcDisconnected = 7,
+        clcError = 9999,
     }
     
     /// <summary>
@@ -261,6 +270,9 @@ namespace DorroNo {
         tpsRingMode = 2,
         
         tpsRingVolume = 3,
+        extOnHook = 0,
+        extOffHook = 1,
+        extFlash = 2,
     }
     
     /// <summary>
@@ -500,6 +512,28 @@ namespace DorroNo {
         lsDeactivated = 1,
         
         lsError = 2,
+        lncIdle = 0,
+        lncRingOn = 1,
+        lncRingOff = 2,
+        lncDialing = 3,
+        lncBusyTone = 4,
+        lncFaxTone = 5,
+        lncDataTone = 6,
+        lncCallerID = 7,
+        lncWink = 8,
+        /// <summary>
+        /// The numbering jumps from 8 to 50, 100 and 9999. The gaps are part of the component's
+        /// numbering and must not be closed up. A switch over this enum also needs a default branch
+        /// for any value not listed here.
+        /// </summary>
+        lncLoopOpened = 50,
+        lncLoopClosed = 51,
+        lncDetectError = 100,
+        lncDetectLoopCurrentOn = 101,
+        lncDetectLoopCurrentOff = 102,
+        lndProbableFax = 103,
+        lndProbableData = 104,
+        lncError = 9999,
     }
     
     /// <summary>
@@ -793,6 +827,12 @@ namespace DorroNo {
         psClosed = 1,
         
         psError = 2,
+        /// <summary>
+        /// Each value must equal the number the COM component sends across the boundary. Renumbering a
+        /// member silently changes how incoming events are read. The same applies to every enum in this
+        /// file.
+        /// </summary>
+        pstOutputBufEmpty = 4,
     }
     
     /// <summary>

@@ -113,15 +113,12 @@ namespace DorroNo
 	/// any exported type library, and a parameter change in the interface must be repeated in the
 	/// matching delegate or binding a handler will fail.
 	/// </summary>
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(16)]
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	public delegate void IKDListenEvents_OnListenStateEventHandler([System.Runtime.InteropServices.In] TxListenState ListenState, [System.Runtime.InteropServices.In] int Param1);
 	
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(16)]
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	public delegate void IKDListenEvents_OnRecognitionEventHandler([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Result);
 	
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(16)]
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	public delegate void IKDListenEvents_OnVUMeterEventHandler([System.Runtime.InteropServices.In] int Level);
 
@@ -371,6 +368,105 @@ namespace DorroNo
 		[System.Runtime.InteropServices.DispIdAttribute(226)]
 		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		int ExtPhoneGetDisplay([System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string DisplayText);
+		
+		[System.Runtime.InteropServices.DispIdAttribute(217)]
+		int AddressID { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(15)]
+		bool AutoDisconnect { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(30)]
+		int AuxDevMicGain { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(31)]
+		int AuxDevSpeakerVolume { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(203)]
+		int CallHandle { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(16)]
+		int ControlLink { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(202)]
+		TxLinePrivilege CurrentLinePrivilege { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(201)]
+		TxMediaMode CurrentMediaMode { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(230)]
+		int ExtPhoneNumOfDisplayCols { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(229)]
+		int ExtPhoneNumOfDisplayRows { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(228)]
+		int ExtPhoneNumOfLamps { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(227)]
+		int ExtPhoneNumOfRings { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(33)]
+		int HandsetMicGain { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(34)]
+		int HandsetSpeakerVolume { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(216)]
+		int InitialRingNumber { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(29)]
+		bool IsActive { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(14)]
+		bool IsConnected { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(37)]
+		string LicenseKey { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(36)]
+		string LicenseName { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(18)]
+		int LineHandle { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(20)]
+		int LineID { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(22)]
+		TxLinePrivilege LinePrivilege { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(21)]
+		TxMediaMode MediaMode { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(38)]
+		TxModemSpeakerMode ModemSpeakerMode { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(35)]
+		TxModemSpeakerVolume ModemSpeakerVolume { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(215)]
+		int NumberOfActiveCalls { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(19)]
+		int NumberOfLines { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(32)]
+		bool ShowModemIcon { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(42)]
+		int TimeOut { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(44)]
+		string Version { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(41)]
+		bool WaitForDialTone { get; set; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(24)]
+		int WavePlayID { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(23)]
+		int WaveRecID { get; }
 	}
 	
 	[System.Runtime.InteropServices.ComImportAttribute()]
@@ -459,22 +555,17 @@ namespace DorroNo
 	/// compiles but reports the wrong number.
 	/// </summary>
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute((short)(16))]
 	public delegate void IKDPhoneEvents_OnBeforeDisconnectEventHandler([System.Runtime.InteropServices.In] int CallHandle);
 	
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute((short)(16))]
 	public delegate void IKDPhoneEvents_OnCallInfoEventHandler([System.Runtime.InteropServices.In] TxTypeOfInfo TypeOfInfo, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string StrInfo, [System.Runtime.InteropServices.In] int NumInfo, [System.Runtime.InteropServices.In] int CallHandle);
 	
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute((short)(16))]
 	public delegate void IKDPhoneEvents_OnCallStateEventHandler([System.Runtime.InteropServices.In] TxCallState CallState, [System.Runtime.InteropServices.In] int Param1, [System.Runtime.InteropServices.In] int Param2, [System.Runtime.InteropServices.In] int CallHandle);
 	
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	[System.Runtime.InteropServices.TypeLibTypeAttribute((short)(16))]
 	public delegate void IKDPhoneEvents_OnCalledIDEventHandler([System.Runtime.InteropServices.In] int Error, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Number, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Name, [System.Runtime.InteropServices.In] int CallHandle);
 	
-	[System.Runtime.InteropServices.TypeLibTypeAttribute(16)]
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
 	public delegate void IKDPhoneEvents_OnCallerIDEventHandler([System.Runtime.InteropServices.In] int Error, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Number, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string Name, [System.Runtime.InteropServices.In] int CallHandle);
 }

@@ -201,6 +201,94 @@ namespace DorroNo {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispIdAttribute(213)]
         public virtual extern void MemoryRelease(int MemoryPointer);
+        
+        [System.Runtime.InteropServices.DispId(214)]
+        public virtual extern bool AutoRepeat { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(218)]
+        public virtual extern bool BackgroundAutoRepeat { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(216)]
+        public virtual extern bool BackgroundEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(215)]
+        public virtual extern string BackgroundFiles { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(217)]
+        public virtual extern int BackgroundVolume { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(201)]
+        public virtual extern bool EnableVUMeter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(27)]
+        public virtual extern int FmtPlayBitsPerSample { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(28)]
+        public virtual extern int FmtPlayChannels { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(29)]
+        public virtual extern int FmtPlaySamplesPerSec { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(30)]
+        public virtual extern int FmtRecBitsPerSample { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(31)]
+        public virtual extern int FmtRecChannels { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(32)]
+        public virtual extern int FmtRecSamplesPerSec { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(1)]
+        public virtual extern string LicenseKey { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(18)]
+        public virtual extern string LicenseName { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(204)]
+        public virtual extern TxListeningAudioState ListeningState { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(15)]
+        public virtual extern int PlayNumberOfDevs { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(17)]
+        public virtual extern TxPlayingState PlayingState { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(16)]
+        public virtual extern int RecNumberOfDevs { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(19)]
+        public virtual extern TxRecordingState RecordingState { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispId(24)]
+        public virtual extern bool SilenceDetectionEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(25)]
+        public virtual extern int SilenceDetectionLevel { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(26)]
+        public virtual extern int SilenceDetectionSeconds { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(20)]
+        public virtual extern bool TimerPlayEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(21)]
+        public virtual extern int TimerPlayMilliseconds { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(22)]
+        public virtual extern bool TimerRecEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(23)]
+        public virtual extern int TimerRecMilliseconds { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispId(34)]
+        public virtual extern string Version { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+
+        // Events of the source interface, raised through IKDVoiceEvents_EventProvider.
+        public virtual extern event IKDVoiceEvents_OnVUMeterEventHandler OnVUMeter;
+        public virtual extern event IKDVoiceEvents_OnSilenceDetectedEventHandler OnSilenceDetected;
+        public virtual extern event IKDVoiceEvents_OnTimerRecEventHandler OnTimerRec;
+        public virtual extern event IKDVoiceEvents_OnTimerPlayEventHandler OnTimerPlay;
+        public virtual extern event IKDVoiceEvents_OnSoundStateEventHandler OnSoundState;
     }
     
     /// <summary>
@@ -293,5 +381,126 @@ namespace DorroNo {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispIdAttribute(12)]
         public virtual extern int MixWithFile([MarshalAs(UnmanagedType.BStr)] string FileName, int InsertedFileVol, bool Repeatedly);
+        
+        [System.Runtime.InteropServices.DispIdAttribute(48)]
+        public virtual extern bool CanCopy { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(45)]
+        public virtual extern bool CanPaste { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(70)]
+        public virtual extern int HorzScrollBarPos { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(71)]
+        public virtual extern int HorzScrollBarSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(16)]
+        public virtual extern uint InRangeBackColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(15)]
+        public virtual extern uint InRangeWaveColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(30)]
+        public virtual extern bool IsEmpty { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(68)]
+        public virtual extern string LicenseKey { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(69)]
+        public virtual extern string LicenseName { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(35)]
+        public virtual extern uint MarginColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(36)]
+        public virtual extern int MarginSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(37)]
+        public virtual extern bool MouseCanSetPosition { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(38)]
+        public virtual extern bool MouseCanSetPositionLimits { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(39)]
+        public virtual extern bool MouseCanSetSelection { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        public virtual extern uint OutOfRangeBackColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        public virtual extern uint OutOfRangeWaveColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(20)]
+        public virtual extern int Position { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(25)]
+        public virtual extern string PositionAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(19)]
+        public virtual extern uint PositionLineColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(22)]
+        public virtual extern int PositionMax { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(27)]
+        public virtual extern string PositionMaxAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(21)]
+        public virtual extern int PositionMin { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(26)]
+        public virtual extern string PositionMinAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(24)]
+        public virtual extern int SelEnd { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(29)]
+        public virtual extern string SelEndAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(23)]
+        public virtual extern int SelStart { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(28)]
+        public virtual extern string SelStartAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(18)]
+        public virtual extern uint SelectionBackColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(17)]
+        public virtual extern uint SelectionWaveColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(34)]
+        public virtual extern TxTimeFormat TimeFormat { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern string Version { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(44)]
+        public virtual extern bool Visible { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(42)]
+        public virtual extern int WaveBitsPerSample { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(41)]
+        public virtual extern int WaveChannels { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(32)]
+        public virtual extern string WaveFileName { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(40)]
+        public virtual extern int WaveSamplesPerSec { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(31)]
+        public virtual extern int WaveSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(33)]
+        public virtual extern float WaveZoom { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        // Events of the source interface, raised through IKDWaveEditorEvents_EventProvider.
+        public virtual extern event IKDWaveEditorEvents_OnEditChangeEventHandler OnEditChange;
+        public virtual extern event IKDWaveEditorEvents_OnSelectionChangeEventHandler OnSelectionChange;
+        public virtual extern event IKDWaveEditorEvents_OnPositionMaxChangeEventHandler OnPositionMaxChange;
+        public virtual extern event IKDWaveEditorEvents_OnPositionMinChangeEventHandler OnPositionMinChange;
+        public virtual extern event IKDWaveEditorEvents_OnPositionChangeEventHandler OnPositionChange;
     }
 }

@@ -17,6 +17,8 @@ namespace DorroNo
         spsSpeakResumed = 2,
         spsSpeakEnd = 3,
         spsBookmark = 4,
+        spksStarted = 1,
+        spksDone = 2,
     }
 
     [Guid("ACC2B0A0-6AF7-4F92-B571-1B26B68E101D")]
@@ -25,6 +27,10 @@ namespace DorroNo
         sptIdle = 0,
         sptSpeaking = 1,
         sptPaused = 2,
+        spkUnknown = 0,
+        spkIdle = 1,
+        spkSpeaking = 2,
+        spkPaused = 3,
     }
 
     [Guid("A306FAD6-ECE6-41D9-AD8B-94EE51116233")]
@@ -97,6 +103,7 @@ namespace DorroNo
         tdMicTraining = 4,
         tdRecoProfileProperties = 5,
         tdUserTraining = 6,
+        dlgVoice = 1,
     }
 
     [Guid("BC4DAB71-D09C-4924-97A7-176FC60426B7")]
@@ -126,5 +133,12 @@ namespace DorroNo
         wrTimeOut = 0,
         wrDelimiterFound = 1,
         wrMaxSizeReached = 2,
+        /// <summary>
+        /// The members are declared out of numeric order, and both failure codes are negative. Test
+        /// for a particular result by its name, not by the order the values appear in.
+        /// </summary>
+        wErrTimeOut = -2,
+        wOk = 0,
+        wError = -1,
     }
 }

@@ -182,5 +182,120 @@ namespace DorroNo
         
         [System.Runtime.InteropServices.DispIdAttribute(226)]
         public virtual extern int ExtPhoneGetDisplay([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OutAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] ref string DisplayText);
+        
+        [System.Runtime.InteropServices.DispIdAttribute(217)]
+        public virtual extern int AddressID { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(15)]
+        public virtual extern bool AutoDisconnect { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(30)]
+        public virtual extern int AuxDevMicGain { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(31)]
+        public virtual extern int AuxDevSpeakerVolume { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(203)]
+        public virtual extern int CallHandle { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(16)]
+        public virtual extern int ControlLink { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(202)]
+        public virtual extern TxLinePrivilege CurrentLinePrivilege { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(201)]
+        public virtual extern TxMediaMode CurrentMediaMode { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(230)]
+        public virtual extern int ExtPhoneNumOfDisplayCols { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(229)]
+        public virtual extern int ExtPhoneNumOfDisplayRows { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(228)]
+        public virtual extern int ExtPhoneNumOfLamps { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(227)]
+        public virtual extern int ExtPhoneNumOfRings { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(33)]
+        public virtual extern int HandsetMicGain { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(34)]
+        public virtual extern int HandsetSpeakerVolume { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(216)]
+        public virtual extern int InitialRingNumber { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(29)]
+        public virtual extern bool IsActive { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        public virtual extern bool IsConnected { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(37)]
+        public virtual extern string LicenseKey { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(36)]
+        public virtual extern string LicenseName { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(18)]
+        public virtual extern int LineHandle { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(20)]
+        public virtual extern int LineID { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(22)]
+        public virtual extern TxLinePrivilege LinePrivilege { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(21)]
+        public virtual extern TxMediaMode MediaMode { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(38)]
+        public virtual extern TxModemSpeakerMode ModemSpeakerMode { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(35)]
+        public virtual extern TxModemSpeakerVolume ModemSpeakerVolume { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(215)]
+        public virtual extern int NumberOfActiveCalls { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(19)]
+        public virtual extern int NumberOfLines { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(32)]
+        public virtual extern bool ShowModemIcon { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(42)]
+        public virtual extern int TimeOut { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(44)]
+        public virtual extern string Version { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(41)]
+        public virtual extern bool WaitForDialTone { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(24)]
+        public virtual extern int WavePlayID { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(23)]
+        public virtual extern int WaveRecID { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+
+        // Events of the source interface, raised through IKDPhoneEvents_EventProvider.
+        public virtual extern event IKDPhoneEvents_OnExtPhoneChangedEventHandler OnExtPhoneChanged;
+        public virtual extern event IKDPhoneEvents_OnToneDetectedEventHandler OnToneDetected;
+        public virtual extern event IKDPhoneEvents_OnCallInfoEventHandler OnCallInfo;
+        public virtual extern event IKDPhoneEvents_OnCallStateEventHandler OnCallState;
+        public virtual extern event IKDPhoneEvents_OnCalledIDEventHandler OnCalledID;
+        public virtual extern event IKDPhoneEvents_OnConsultCallStateEventHandler OnConsultCallState;
+        public virtual extern event IKDPhoneEvents_OnExtDevHandSetChangedEventHandler OnExtDevHandSetChanged;
+        public virtual extern event IKDPhoneEvents_OnExtDevAuxChangedEventHandler OnExtDevAuxChanged;
+        public virtual extern event IKDPhoneEvents_OnHookStateEventHandler OnHookState;
+        public virtual extern event IKDPhoneEvents_OnCallerIDEventHandler OnCallerID;
+        public virtual extern event IKDPhoneEvents_OnFaxToneDetectedEventHandler OnFaxToneDetected;
+        public virtual extern event IKDPhoneEvents_OnDigitDetectedEventHandler OnDigitDetected;
+        public virtual extern event IKDPhoneEvents_OnBeforeDisconnectEventHandler OnBeforeDisconnect;
+        public virtual extern event IKDPhoneEvents_OnLineStateEventHandler OnLineState;
     }
 }
