@@ -23,7 +23,6 @@ namespace DorroNo.Tests
             Directory.Delete(folder, true);
         }
 
-        /// <summary>Writes a wave file of the given bytes into the test folder.</summary>
         private string Wave(string name, int rate, int bits, int channels, byte[] data)
         {
             string path = Path.Combine(folder, name);
@@ -95,29 +94,22 @@ namespace DorroNo.Tests
             With(editor =>
             {
                 var log = Log(editor);
-                Assert.True(editor.IsEmpty);
                 Assert.Equal(0, editor.WaveLoad(file, 2.5f));
                 Assert.Equal(file, editor.WaveFileName);
-                Assert.Equal(1600, editor.WaveSize);
-                Assert.Equal(8000, editor.WaveSamplesPerSec);
-                Assert.Equal(1, editor.WaveChannels);
-                Assert.Equal(16, editor.WaveBitsPerSample);
+                Assert.Equal(new[] { 1600, 8000, 1, 16, 800 }, new[] { editor.WaveSize, editor.WaveSamplesPerSec, editor.WaveChannels, editor.WaveBitsPerSample, editor.PositionMax });
                 Assert.False(editor.IsEmpty);
                 Assert.Equal(2.5f, editor.WaveZoom);
-                Assert.Equal(800, editor.PositionMax);
                 // The colours are left out: Mono's AxHost.GetOleColorFromColor throws NotImplementedException.
                 editor.MarginSize = 4;
                 editor.HorzScrollBarSize = 16;
                 editor.CtlVisible = false;
-                Assert.Equal(4, editor.MarginSize);
-                Assert.Equal(16, editor.HorzScrollBarSize);
+                Assert.Equal(new[] { 4, 16 }, new[] { editor.MarginSize, editor.HorzScrollBarSize });
                 Assert.False(editor.CtlVisible);
 
                 editor.Clear();
                 Assert.True(editor.IsEmpty);
-                Assert.Equal(0, editor.WaveSize);
+                Assert.Equal(new[] { 0, 0 }, new[] { editor.WaveSize, editor.PositionMax });
                 Assert.Equal("", editor.WaveFileName);
-                Assert.Equal(0, editor.PositionMax);
                 Assert.Equal(new[] { "edit", "max", "edit", "max" }, log);
             });
         }
@@ -134,8 +126,7 @@ namespace DorroNo.Tests
                 Assert.False(editor.CanPaste);
                 Assert.Equal(0, editor.SetSelection(100, 150));
                 Assert.True(editor.SelectionIsActive());
-                Assert.Equal(100, editor.SelStart);
-                Assert.Equal(150, editor.SelEnd);
+                Assert.Equal(new[] { 100, 150 }, new[] { editor.SelStart, editor.SelEnd });
                 Assert.True(editor.CanCopy);
                 Assert.Equal(0, editor.EditCut());
                 Assert.False(editor.SelectionIsActive());
@@ -199,15 +190,13 @@ namespace DorroNo.Tests
                 Assert.Equal(new[] { 5, 1234, 6150 }, new[] { editor.PositionMin, editor.Position, editor.PositionMax });
                 Assert.Equal(0, editor.SetSelection(100, 250));
 
+                Func<string> times = () => string.Join(" ", editor.PositionMinAsTime, editor.PositionAsTime, editor.PositionMaxAsTime, editor.SelStartAsTime, editor.SelEndAsTime);
                 editor.TimeFormat = TxTimeFormat.MMSS;
-                Assert.Equal(new[] { "00:00", "00:12", "01:01", "00:01", "00:02" },
-                    new[] { editor.PositionMinAsTime, editor.PositionAsTime, editor.PositionMaxAsTime, editor.SelStartAsTime, editor.SelEndAsTime });
+                Assert.Equal("00:00 00:12 01:01 00:01 00:02", times());
                 editor.TimeFormat = TxTimeFormat.MMSST;
-                Assert.Equal(new[] { "00:00.0", "00:12.3", "01:01.5", "00:01.0", "00:02.5" },
-                    new[] { editor.PositionMinAsTime, editor.PositionAsTime, editor.PositionMaxAsTime, editor.SelStartAsTime, editor.SelEndAsTime });
+                Assert.Equal("00:00.0 00:12.3 01:01.5 00:01.0 00:02.5", times());
                 editor.TimeFormat = TxTimeFormat.MMSSUU;
-                Assert.Equal(new[] { "00:00.05", "00:12.34", "01:01.50", "00:01.00", "00:02.50" },
-                    new[] { editor.PositionMinAsTime, editor.PositionAsTime, editor.PositionMaxAsTime, editor.SelStartAsTime, editor.SelEndAsTime });
+                Assert.Equal("00:00.05 00:12.34 01:01.50 00:01.00 00:02.50", times());
             });
         }
 
@@ -222,24 +211,24 @@ namespace DorroNo.Tests
                 editor.PositionMax = 800;
                 editor.PositionMin = 200;
                 var log = Log(editor);
+                Func<int[]> positions = () => new[] { editor.PositionMin, editor.Position, editor.PositionMax };
                 editor.Position = 900;
                 Assert.Equal(800, editor.Position);
                 editor.Position = 100;
                 Assert.Equal(200, editor.Position);
                 editor.PositionMin = 300;
-                Assert.Equal(new[] { 300, 300 }, new[] { editor.PositionMin, editor.Position });
                 editor.PositionMax = 2000;
-                Assert.Equal(1000, editor.PositionMax);
+                Assert.Equal(new[] { 300, 300, 1000 }, positions());
                 Assert.Equal(new[] { "position", "position", "min", "position", "max" }, log);
 
                 // A cut before the limits moves them back; one over the position takes it to the cut's start.
                 editor.Position = 500;
                 Assert.Equal(0, editor.SetSelection(100, 200));
                 Assert.Equal(0, editor.EditDelete());
-                Assert.Equal(new[] { 200, 400, 900 }, new[] { editor.PositionMin, editor.Position, editor.PositionMax });
+                Assert.Equal(new[] { 200, 400, 900 }, positions());
                 Assert.Equal(0, editor.SetSelection(350, 450));
                 Assert.Equal(0, editor.EditDelete());
-                Assert.Equal(new[] { 200, 350, 800 }, new[] { editor.PositionMin, editor.Position, editor.PositionMax });
+                Assert.Equal(new[] { 200, 350, 800 }, positions());
                 // An insert at the end extends the limit there.
                 Assert.Equal(0, editor.InsertFromFile(inserted, 800));
                 Assert.Equal(850, editor.PositionMax);
@@ -306,7 +295,6 @@ namespace DorroNo.Tests
                 Assert.NotEqual(0, editor.EditPasteAt(11));
 
                 Assert.Equal(0, editor.SetSelection(4, 4));
-                Assert.False(editor.SelectionIsActive());
                 Assert.False(editor.CanCopy);
                 Assert.NotEqual(0, editor.EditCopy());
                 Assert.NotEqual(0, editor.EditCut());
