@@ -85,6 +85,37 @@ namespace DorroNo
 			add { this.add_OnLineState(value); }
 			remove { this.remove_OnLineState(value); }
 		}
+		
+		/// <summary>
+		/// Teardown, reached from Dispose or run by the runtime: under the lock of add and remove,
+		/// unadvises every sink still in the list and releases the connection point as the last
+		/// removal does. With no connection point held nothing is subscribed, and it does nothing.
+		/// </summary>
+		~IKDPhoneEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+
+			try
+			{
+				if (null != m_ConnectionPoint)
+				{
+					int iSize = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < iSize; i++)
+					{
+						IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
 	}
 	
 	internal sealed partial class IKDVoiceEvents_EventProvider
@@ -118,6 +149,46 @@ namespace DorroNo
 			add { this.add_OnSoundState(value); }
 			remove { this.remove_OnSoundState(value); }
 		}
+		
+		/// <summary>
+		/// Same teardown as the phone provider's finalizer: unadvises every sink still advised and
+		/// releases the connection point; does nothing when none is held.
+		/// </summary>
+		~IKDVoiceEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if ((this.m_ConnectionPoint != null))
+				{
+					int size;
+					size = this.m_aEventSinkHelpers.Count;
+					int index;
+					index = 0;
+					if ((0 < size))
+					{
+						while (true)
+						{
+							IKDVoiceEvents_SinkHelper helper;
+							helper = ((IKDVoiceEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							index = (index + 1);
+							if ((index >= size))
+							{
+								break;
+							}
+						}
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
 	}
 	
 	internal sealed partial class IKDSpeakEvents_EventProvider
@@ -126,6 +197,46 @@ namespace DorroNo
 		{
 			add { this.add_OnSpeakState(value); }
 			remove { this.remove_OnSpeakState(value); }
+		}
+		
+		/// <summary>
+		/// Same teardown as the phone provider's finalizer: unadvises every sink still advised and
+		/// releases the connection point; does nothing when none is held.
+		/// </summary>
+		~IKDSpeakEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if ((this.m_ConnectionPoint != null))
+				{
+					int size;
+					size = this.m_aEventSinkHelpers.Count;
+					int index;
+					index = 0;
+					if ((0 < size))
+					{
+						while (true)
+						{
+							IKDSpeakEvents_SinkHelper helper;
+							helper = ((IKDSpeakEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							index = (index + 1);
+							if ((index >= size))
+							{
+								break;
+							}
+						}
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 	}
 	
@@ -148,6 +259,46 @@ namespace DorroNo
 			add { this.add_OnRecognition(value); }
 			remove { this.remove_OnRecognition(value); }
 		}
+		
+		/// <summary>
+		/// Same teardown as the phone provider's finalizer: unadvises every sink still advised and
+		/// releases the connection point; does nothing when none is held.
+		/// </summary>
+		~IKDListenEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if ((this.m_ConnectionPoint != null))
+				{
+					int size;
+					size = this.m_aEventSinkHelpers.Count;
+					int index;
+					index = 0;
+					if ((0 < size))
+					{
+						while (true)
+						{
+							IKDListenEvents_SinkHelper helper;
+							helper = ((IKDListenEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							index = (index + 1);
+							if ((index >= size))
+							{
+								break;
+							}
+						}
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
 	}
 	
 	internal sealed partial class IKDFaxEvents_EventProvider
@@ -162,6 +313,46 @@ namespace DorroNo
 		{
 			add { this.add_OnFaxState(value); }
 			remove { this.remove_OnFaxState(value); }
+		}
+		
+		/// <summary>
+		/// Same teardown as the phone provider's finalizer: unadvises every sink still advised and
+		/// releases the connection point; does nothing when none is held.
+		/// </summary>
+		~IKDFaxEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if ((this.m_ConnectionPoint != null))
+				{
+					int size;
+					size = this.m_aEventSinkHelpers.Count;
+					int index;
+					index = 0;
+					if ((0 < size))
+					{
+						while (true)
+						{
+							IKDFaxEvents_SinkHelper helper;
+							helper = ((IKDFaxEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
+							this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+							index = (index + 1);
+							if ((index >= size))
+							{
+								break;
+							}
+						}
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 	}
 	
@@ -190,6 +381,29 @@ namespace DorroNo
 			add { this.add_OnTimer(value); }
 			remove { this.remove_OnTimer(value); }
 		}
+		
+		/// <summary>
+		/// Same teardown as the phone provider's finalizer: unadvises every sink still advised and
+		/// releases the connection point; does nothing when none is held.
+		/// </summary>
+		~IKDSerialPortEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						IKDSerialPortEvents_SinkHelper iKDSerialPortEvents_SinkHelper = (IKDSerialPortEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+						this.m_ConnectionPoint.Unadvise(iKDSerialPortEvents_SinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+		}
 	}
 	
 	internal sealed partial class IKDFileEvents_EventProvider
@@ -216,6 +430,29 @@ namespace DorroNo
 		{
 			add { this.add_OnTransferValidateReceivedFile(value); }
 			remove { this.remove_OnTransferValidateReceivedFile(value); }
+		}
+		
+		/// <summary>
+		/// Same teardown as the phone provider's finalizer: unadvises every sink still advised and
+		/// releases the connection point; does nothing when none is held.
+		/// </summary>
+		~IKDFileEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						IKDFileEvents_SinkHelper iKDFileEvents_SinkHelper = (IKDFileEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+						this.m_ConnectionPoint.Unadvise(iKDFileEvents_SinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 		}
 	}
 	
@@ -249,6 +486,29 @@ namespace DorroNo
 		{
 			add { this.add_OnPositionChange(value); }
 			remove { this.remove_OnPositionChange(value); }
+		}
+		
+		/// <summary>
+		/// Same teardown as the phone provider's finalizer: unadvises every sink still advised and
+		/// releases the connection point; does nothing when none is held.
+		/// </summary>
+		~IKDWaveEditorEvents_EventProvider()
+		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					int count = this.m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						IKDWaveEditorEvents_SinkHelper iKDWaveEditorEvents_SinkHelper = (IKDWaveEditorEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+						this.m_ConnectionPoint.Unadvise(iKDWaveEditorEvents_SinkHelper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 		}
 	}
 }
