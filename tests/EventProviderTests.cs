@@ -16,6 +16,46 @@ namespace DorroNo.Tests
     public class EventProviderTests
     {
         [Fact]
+        public void PhoneEventsReachTheirHandlers()
+        {
+            Check<IKDPhoneEvents, IKDPhoneEvents_Event>(new KDPhoneStandIn(), log => new Delegate[]
+            {
+                new IKDPhoneEvents_OnExtPhoneChangedEventHandler(state => log($"ExtPhoneChanged {state}")),
+                new IKDPhoneEvents_OnToneDetectedEventHandler((refNum, call) => log($"ToneDetected {refNum} {call}")),
+                new IKDPhoneEvents_OnCallInfoEventHandler((type, text, number, call) => log($"CallInfo {type} {text} {number} {call}")),
+                new IKDPhoneEvents_OnCallStateEventHandler((state, p1, p2, call) => log($"CallState {state} {p1} {p2} {call}")),
+                new IKDPhoneEvents_OnCalledIDEventHandler((error, number, name, call) => log($"CalledID {error} {number} {name} {call}")),
+                new IKDPhoneEvents_OnConsultCallStateEventHandler((state, p1, consult, primary) => log($"ConsultCallState {state} {p1} {consult} {primary}")),
+                new IKDPhoneEvents_OnExtDevHandSetChangedEventHandler(() => log("HandSetChanged")),
+                new IKDPhoneEvents_OnExtDevAuxChangedEventHandler(() => log("AuxChanged")),
+                new IKDPhoneEvents_OnHookStateEventHandler(onHook => log($"HookState {onHook}")),
+                new IKDPhoneEvents_OnCallerIDEventHandler((error, number, name, call) => log($"CallerID {error} {number} {name} {call}")),
+                new IKDPhoneEvents_OnFaxToneDetectedEventHandler(call => log($"FaxToneDetected {call}")),
+                new IKDPhoneEvents_OnDigitDetectedEventHandler((digit, call) => log($"DigitDetected {digit} {call}")),
+                new IKDPhoneEvents_OnBeforeDisconnectEventHandler(call => log($"BeforeDisconnect {call}")),
+                new IKDPhoneEvents_OnLineStateEventHandler((state, p1) => log($"LineState {state} {p1}")),
+            }, s =>
+            {
+                s.OnExtPhoneChanged(TxExtPhoneState.tpsRingVolume);
+                s.OnToneDetected(3, 71);
+                s.OnCallInfo(TxTypeOfInfo.tiUserInfo, "note", 5, 71);
+                s.OnCallState(TxCallState.csConnected, 1, 2, 71);
+                s.OnCalledID(0, "200", "Desk", 71);
+                s.OnConsultCallState(TxConsultCallState.ccsDialing, 4, 72, 71);
+                s.OnExtDevHandSetChanged();
+                s.OnExtDevAuxChanged();
+                s.OnHookState(true);
+                s.OnCallerID(1, "0101234", "Kim", 71);
+                s.OnFaxToneDetected(71);
+                s.OnDigitDetected("#", 71);
+                s.OnBeforeDisconnect(71);
+                s.OnLineState(TxLineState.lsError, 6);
+            }, "ExtPhoneChanged tpsRingVolume", "ToneDetected 3 71", "CallInfo tiUserInfo note 5 71", "CallState csConnected 1 2 71",
+                "CalledID 0 200 Desk 71", "ConsultCallState ccsDialing 4 72 71", "HandSetChanged", "AuxChanged", "HookState True",
+                "CallerID 1 0101234 Kim 71", "FaxToneDetected 71", "DigitDetected # 71", "BeforeDisconnect 71", "LineState lsError 6");
+        }
+
+        [Fact]
         public void VoiceEventsReachTheirHandlers()
         {
             Check<IKDVoiceEvents, IKDVoiceEvents_Event>(new StandInConnectionPointContainer(typeof(IKDVoiceEvents)), log => new Delegate[]
