@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using AxDorroNo;
+using DorroNo.Stubs;
+using Xunit;
+
+namespace DorroNo.Tests
+{
+    public class FaxTests : IDisposable
+    {
+        private readonly List<System.Windows.Forms.AxHost> wrappers = new List<System.Windows.Forms.AxHost>();
+        private readonly List<string> files = new List<string>();
+        private readonly List<string> states = new List<string>();
+        private readonly List<string> progress = new List<string>();
+        private KDFaxStandIn remote;
+
+        public void Dispose()
+        {
+            foreach (var wrapper in wrappers)
+            {
+                StandInHost.Detach(wrapper);
+                wrapper.Dispose();
+            }
+            foreach (string file in files) File.Delete(file);
+        }
+
+        private AxKDFax Fax()
+        {
+            var fax = new AxKDFax();
+            remote = new KDFaxStandIn();
+            StandInHost.Attach(fax, remote);
+            wrappers.Add(fax);
+            fax.OnFaxState += (s, e) => states.Add(e.faxState + " " + e.param1 + " " + e.strParam2);
+            fax.OnPageProgress += (s, e) => progress.Add(e.faxOperation + " " + e.pageNum + " " + e.numOfBytes + " " + e.sentPercent);
+            return fax;
+        }
+
+        private string TempFile(byte[] content)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "fax-" + Guid.NewGuid() + ".tif");
+            files.Add(path);
+            if (content != null) File.WriteAllBytes(path, content);
+            return path;
+        }
+
+        /// <summary>Page n (from 1): 8 pixels wide, n rows of the byte 0x10 * n.</summary>
+        private static byte[] PageData(int n)
+        {
+            return Enumerable.Repeat((byte)(0x10 * n), n).ToArray();
+        }
+
+        /// <summary>A TIFF image whose pages are named <paramref name="names"/>.</summary>
+        private static byte[] Tiff(params string[] names)
+        {
+            var tiff = new TiffFile();
+            for (int n = 1; n <= names.Length; n++)
+            {
+                var page = new TiffPage(8, n, PageData(n));
+                page.Text[269] = "Sender's document";
+                page.Text[285] = names[n - 1];
+                tiff.Pages.Add(page);
+            }
+            return tiff.ToBytes();
+        }
+
+        [Fact]
+        public void F3_ReadsPagesAndTagsOfFaxFiles()
+        {
+            AxKDFax fax = Fax();
+            string file = TempFile(Tiff("cover", "body"));
+            int total = 0;
+            string tag = null;
+            Assert.Equal(0, fax.TIFFValidateFile(file, 1, 2));
+            Assert.Equal(0, fax.TIFFCountFromFile(file, ref total));
+            Assert.Equal(2, total);
+            Assert.Equal(0, fax.TIFFReadTag(file, 2, 285, ref tag));
+            Assert.Equal("body", tag);
+            Assert.Equal(0, fax.TIFFReadTag(file, 1, 269, ref tag));
+            Assert.Equal("Sender's document", tag);
+        }
+
+        [Fact]
+        public void BigEndianFilesAreReadToo()
+        {
+            // One page, written by hand in Motorola byte order: width and height as SHORTs, the strip
+            // as LONGs, a PageName of 3 bytes held in its entry, and one of 6 bytes held at an offset.
+            var image = new List<byte>();
+            Action<int, int> put = (value, size) => { for (int i = size - 1; i >= 0; i--) image.Add((byte)(value >> (8 * i))); };
+            image.AddRange(Encoding.ASCII.GetBytes("MM"));
+            put(42, 2);
+            put(8, 4);
+            put(6, 2);
+            int[,] entries = { { 256, 3, 1, 8 << 16 }, { 257, 3, 1, 1 << 16 }, { 269, 2, 6, 86 }, { 273, 4, 1, 92 }, { 279, 4, 1, 1 }, { 285, 2, 3, 0x50310000 } };
+            for (int i = 0; i < 6; i++)
+            {
+                put(entries[i, 0], 2);
+                put(entries[i, 1], 2);
+                put(entries[i, 2], 4);
+                put(entries[i, 3], 4);
+            }
+            put(0, 4);
+            image.AddRange(Encoding.ASCII.GetBytes("Memo1\0"));
+            image.Add(0xFF);
+            AxKDFax fax = Fax();
+            string file = TempFile(image.ToArray());
+            int total = 0;
+            string tag = null;
+            Assert.Equal(0, fax.TIFFCountFromFile(file, ref total));
+            Assert.Equal(1, total);
+            Assert.Equal(0, fax.TIFFReadTag(file, 1, 285, ref tag));
+            Assert.Equal("P1", tag);
+            Assert.Equal(0, fax.TIFFReadTag(file, 1, 269, ref tag));
+            Assert.Equal("Memo1", tag);
+        }
+
+        [Fact]
+        public void FileChecksRefuseMissingFilesOtherFilesAndPagesOutsideTheFile()
+        {
+            AxKDFax fax = Fax();
+            byte[] image = Tiff("cover", "body");
+            string file = TempFile(image);
+            string missing = TempFile(null);
+            string text = TempFile(Encoding.ASCII.GetBytes("not a fax at all"));
+            // The header is there but the first page lies past the end of the file.
+            string cut = TempFile(image.Take(16).ToArray());
+            int total = -1;
+            string tag = "unset";
+            int noFile = fax.TIFFCountFromFile(missing, ref total);
+            int notTiff = fax.TIFFCountFromFile(text, ref total);
+            Assert.Equal(notTiff, fax.TIFFCountFromFile(cut, ref total));
+            Assert.Equal(notTiff, fax.TIFFValidateFile(text, 1, 1));
+            Assert.Equal(noFile, fax.TIFFReadTag(missing, 1, 285, ref tag));
+            Assert.Equal(-1, total);
+            int outside = fax.TIFFValidateFile(file, 0, 1);
+            Assert.Equal(outside, fax.TIFFValidateFile(file, 2, 1));
+            Assert.Equal(outside, fax.TIFFValidateFile(file, 1, 3));
+            Assert.Equal(0, fax.TIFFValidateFile(file, 2, 2));
+            Assert.Equal(outside, fax.TIFFReadTag(file, 3, 285, ref tag));
+            // A tag the page lacks, and a numeric tag, are not text tags.
+            int noTag = fax.TIFFReadTag(file, 1, 315, ref tag);
+            Assert.Equal(noTag, fax.TIFFReadTag(file, 1, 256, ref tag));
+            Assert.Equal("unset", tag);
+            int[] codes = { noFile, notTiff, outside, noTag };
+            Assert.DoesNotContain(0, codes);
+            Assert.Equal(4, codes.Distinct().Count());
+            Assert.Equal(4, codes.Select(fax.GetErrorMsg).Where(m => m.Length > 0).Distinct().Count());
+        }
+    }
+}
