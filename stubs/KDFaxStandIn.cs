@@ -24,7 +24,7 @@ namespace DorroNo.Stubs
             "The transfer was stopped.",
         };
 
-        private bool running, stopping;
+        private bool stopping;
         private string pageText;
         private stdole.IFontDisp font;
 
@@ -91,10 +91,10 @@ namespace DorroNo.Stubs
             return 0;
         }
 
-        /// <summary>Ends the running transfer after the page being sent or received.</summary>
+        /// <summary>Ends the running transfer after the page being sent or received; a transfer starting later is not stopped.</summary>
         public void FaxStop()
         {
-            stopping = running;
+            stopping = true;
         }
 
         public int FaxReceive(int KDPhoneControl, string FaxFileName)
@@ -203,7 +203,6 @@ namespace DorroNo.Stubs
         /// <summary>Starts a transfer on the phone's call: the states up to training.</summary>
         private void Negotiate(IKDPhone phone)
         {
-            running = true;
             stopping = false;
             int rate = MaxSpeedLimit == TxMaxSpeedLimit.lmt4800 ? 4800 : MaxSpeedLimit == TxMaxSpeedLimit.lmt9600 ? 9600 : 14400;
             State(TxFaxState.fsInitializing, 0, InitString);
@@ -218,7 +217,6 @@ namespace DorroNo.Stubs
         private int Finish(int pages)
         {
             int result = stopping ? Stopped : 0;
-            running = stopping = false;
             if (result != 0) State(TxFaxState.fsError, result, Messages[result]);
             else State(TxFaxState.fsFaxDone, pages, null);
             return result;

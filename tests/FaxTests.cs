@@ -66,6 +66,152 @@ namespace DorroNo.Tests
             return tiff.ToBytes();
         }
 
+        private AxKDPhone Phone(bool connected)
+        {
+            var phone = new AxKDPhone();
+            StandInHost.Attach(phone, new KDPhoneStandIn());
+            wrappers.Add(phone);
+            Assert.Equal(0, phone.LineActive(1, true));
+            if (connected) Assert.Equal(0, phone.DialNumber("5551234", 1));
+            Assert.Equal(connected, phone.IsConnected);
+            return phone;
+        }
+
+        [Fact]
+        public void F1_SendsThePagesAskedForOnTheConnectedCall()
+        {
+            AxKDPhone phone = Phone(true);
+            AxKDFax fax = Fax();
+            string file = TempFile(Tiff("cover", "body", "end"));
+            fax.InitString = "ATZ";
+            fax.FaxID = "+82 2 555 0100";
+            fax.MaxSpeedLimit = TxMaxSpeedLimit.lmt9600;
+            remote.RemoteFaxID = "+1 555 0199";
+            Assert.Equal(0, fax.FaxSendWriteText(10, 10, "From DorroNo"));
+            Assert.Equal(0, fax.FaxSend(phone.ControlLink, file, 2, 3));
+            Assert.Equal(new[]
+            {
+                "fsInitializing 0 ATZ", "fsConnecting " + phone.CallHandle + " ", "fsNegotiating 0 +82 2 555 0100",
+                "fsRemoteFaxID 0 +1 555 0199", "fsBPSRate 9600 ", "fsTraining 9600 ",
+                "fsSendPageBegin 2 ", "fsWritePageText 2 From DorroNo", "fsSendPageDone 2 ",
+                "fsSendPageBegin 3 ", "fsWritePageText 3 From DorroNo", "fsSendPageDone 3 ", "fsFaxDone 2 ",
+            }, states);
+            Assert.Equal(new[] { "foPageSending 2 2 50", "foPageSending 3 3 100" }, progress);
+            Assert.Equal(new[] { PageData(2), PageData(3) }, remote.RemoteReceived.Select(p => p.Data));
+        }
+
+        [Fact]
+        public void F2_ReceivesTheRemotePagesIntoATiffFilePageByPage()
+        {
+            AxKDPhone phone = Phone(true);
+            AxKDFax fax = Fax();
+            string file = TempFile(null);
+            remote.RemoteFax = Tiff("remote one", "remote two");
+            remote.RemoteFaxID = "+1 555 0199";
+            fax.TIFFTagDocName = "Invoice";
+            fax.TIFFTagPageName = "Received";
+            fax.TIFFTagSoftware = "DorroNo";
+            fax.TIFFTagArtist = "Front desk";
+            fax.TIFFTagImageDesc = "Fax from +1 555 0199";
+            fax.TIFFCompression = TxFaxTIFFCompression.ftcMR;
+            var pagesInFile = new List<int>();
+            fax.OnFaxState += (s, e) =>
+            {
+                int total = 0;
+                if (e.faxState == TxFaxState.fsReceivePageDone && fax.TIFFCountFromFile(file, ref total) == 0) pagesInFile.Add(total);
+            };
+            Assert.Equal(0, fax.FaxReceive(phone.ControlLink, file));
+            Assert.Equal(new[] { "fsReceivePageBegin 1 ", "fsReceivePageDone 1 ", "fsReceivePageBegin 2 ", "fsReceivePageDone 2 ", "fsFaxDone 2 " }, states.Skip(6));
+            Assert.Equal(new[] { "foPageReceiving 1 1 50", "foPageReceiving 2 2 100" }, progress);
+            Assert.Equal(new[] { 1, 2 }, pagesInFile);
+            string tag = null;
+            var expected = new Dictionary<int, string> { { 269, "Invoice" }, { 270, "Fax from +1 555 0199" }, { 285, "Received" }, { 305, "DorroNo" }, { 315, "Front desk" } };
+            foreach (var pair in expected)
+            {
+                Assert.Equal(0, fax.TIFFReadTag(file, 2, pair.Key, ref tag));
+                Assert.Equal(pair.Value, tag);
+            }
+            TiffFile received = TiffFile.Load(file);
+            Assert.Equal(new[] { PageData(1), PageData(2) }, received.Pages.Select(p => p.Data));
+            // MR: CCITT T.4 with 2-D coding.
+            Assert.All(received.Pages, p => Assert.Equal(new[] { 3, 1, 8 }, new[] { p.Compression, p.T4Options, p.Width }));
+        }
+
+        [Fact]
+        public void FaxStopEndsTheTransferAfterThePageBeingSent()
+        {
+            AxKDPhone phone = Phone(true);
+            AxKDFax fax = Fax();
+            string file = TempFile(Tiff("cover", "body", "end"));
+            // FaxStop with no transfer running does not stop the next one.
+            fax.FaxStop();
+            Assert.Equal(0, fax.FaxSend(phone.ControlLink, file, 1, 3));
+            Assert.Equal(3, remote.RemoteReceived.Count);
+            states.Clear();
+            fax.OnFaxState += (s, e) => { if (e.faxState == TxFaxState.fsSendPageDone) fax.FaxStop(); };
+            int stopped = fax.FaxSend(phone.ControlLink, file, 1, 3);
+            Assert.NotEqual(0, stopped);
+            Assert.Equal(new[] { "fsSendPageDone 1 ", "fsError " + stopped + " " + fax.GetErrorMsg(stopped) }, states.Skip(states.Count - 2));
+            Assert.Equal(new[] { PageData(1) }, remote.RemoteReceived.Select(p => p.Data));
+        }
+
+        [Fact]
+        public void FaxSendFromMemorySendsTheTiffHeldInABlock()
+        {
+            AxKDPhone phone = Phone(true);
+            AxKDFax fax = Fax();
+            byte[] image = Tiff("cover", "body");
+            // The block is larger than the image: only the size given is sent.
+            int block = MemoryBlocks.Add(image.Concat(new byte[32]).ToArray());
+            try
+            {
+                Assert.Equal(0, fax.FaxSendFromMemory(phone.ControlLink, block, image.Length, 1, 2));
+                Assert.Equal(new[] { PageData(1), PageData(2) }, remote.RemoteReceived.Select(p => p.Data));
+                states.Clear();
+                int noBlock = fax.FaxSendFromMemory(phone.ControlLink, block + 1, image.Length, 1, 1);
+                Assert.NotEqual(0, noBlock);
+                Assert.Equal(noBlock, fax.FaxSendFromMemory(phone.ControlLink, block, image.Length + 33, 1, 1));
+                // Cut short, the block no longer holds the pages.
+                int notTiff = fax.FaxSendFromMemory(phone.ControlLink, block, 16, 1, 1);
+                Assert.NotEqual(0, notTiff);
+                Assert.NotEqual(noBlock, notTiff);
+                Assert.NotEqual("", fax.GetErrorMsg(noBlock));
+                Assert.Empty(states);
+            }
+            finally
+            {
+                MemoryBlocks.Release(block);
+            }
+        }
+
+        [Fact]
+        public void TransfersAreRefusedWithoutAConnectedCallOrPagesToMove()
+        {
+            AxKDPhone idle = Phone(false);
+            AxKDPhone phone = Phone(true);
+            AxKDFax fax = Fax();
+            string file = TempFile(Tiff("cover", "body"));
+            string received = TempFile(null);
+            int noPhone = fax.FaxSend(0, file, 1, 1);
+            Assert.Equal(noPhone, fax.FaxReceive(0, received));
+            int noCall = fax.FaxSend(idle.ControlLink, file, 1, 1);
+            remote.RemoteFax = Tiff("remote");
+            Assert.Equal(noCall, fax.FaxReceive(idle.ControlLink, received));
+            int noFile = fax.FaxSend(phone.ControlLink, TempFile(null), 1, 1);
+            int notTiff = fax.FaxSend(phone.ControlLink, TempFile(Encoding.ASCII.GetBytes("not a fax at all")), 1, 1);
+            int outside = fax.FaxSend(phone.ControlLink, file, 2, 3);
+            Assert.Equal(outside, fax.FaxSend(phone.ControlLink, file, 0, 1));
+            remote.RemoteFax = null;
+            int nothingSent = fax.FaxReceive(phone.ControlLink, received);
+            int[] codes = { noPhone, noCall, noFile, notTiff, outside, nothingSent };
+            Assert.DoesNotContain(0, codes);
+            Assert.Equal(6, codes.Distinct().Count());
+            Assert.Equal(6, codes.Select(fax.GetErrorMsg).Where(m => m.Length > 0).Distinct().Count());
+            Assert.Empty(states);
+            Assert.Empty(remote.RemoteReceived);
+            Assert.False(File.Exists(received));
+        }
+
         [Fact]
         public void F3_ReadsPagesAndTagsOfFaxFiles()
         {
