@@ -273,5 +273,99 @@ namespace DorroNo.Tests
                 Assert.Equal("No line with this ID.", phone.GetErrorMsg(KDPhoneStandIn.ErrBadLine));
             });
         }
+
+        [Fact]
+        public void LineRefusesWithAnErrorCodeAndItsText()
+        {
+            WithPhone((phone, line) =>
+            {
+                Assert.Equal(KDPhoneStandIn.ErrNoActiveLine, phone.DialNumber("100", 1));
+                Assert.Equal("No line is active.", phone.GetErrorMsg(KDPhoneStandIn.ErrNoActiveLine));
+                Assert.Equal(KDPhoneStandIn.ErrBadLine, phone.LineActive(2, true));
+                phone.LineActive(0, true);
+                Assert.Equal(KDPhoneStandIn.ErrEmptyNumber, phone.DialNumber("", 1));
+                Assert.Equal(KDPhoneStandIn.ErrNoCall, phone.Hangup());
+                Assert.Equal(KDPhoneStandIn.ErrNoCall, phone.Answer(1));
+                Assert.Equal(KDPhoneStandIn.ErrNoCall, phone.MonitorTones(1, 100, 440, 0, 0));
+                Assert.Equal(KDPhoneStandIn.ErrNoCall, phone.ConsultCallCancel());
+                phone.DialNumber("100", 1);
+                Assert.Equal(KDPhoneStandIn.ErrCallState, phone.DialNumber("200", 2));
+                Assert.Equal(KDPhoneStandIn.ErrCallState, phone.Unhold());
+                Assert.Equal(KDPhoneStandIn.ErrBadDigits, phone.GenerateDTMFDigits("12x"));
+                Assert.Equal("", line.RemoteDigitsHeard);
+                Assert.Equal(KDPhoneStandIn.ErrBadHandle, phone.TransferAToB(phone.CallHandle, phone.CallHandle));
+                var state = TxCallState.csError;
+                Assert.Equal(KDPhoneStandIn.ErrBadIndex, phone.GetCallState(1, ref state));
+                Assert.Equal(1, phone.NumberOfActiveCalls);
+
+                // The privilege asked for takes effect when the line is opened again, which drops its calls.
+                phone.LinePrivilege = TxLinePrivilege.lpMonitor;
+                Assert.Equal(TxLinePrivilege.lpOwner, phone.CurrentLinePrivilege);
+                Assert.Equal(0, phone.LineReactivate(false));
+                Assert.Equal(0, phone.NumberOfActiveCalls);
+                Assert.Equal(KDPhoneStandIn.ErrMonitorOnly, phone.DialNumber("100", 1));
+            });
+        }
+
+        [Fact]
+        public void RemotePartyBusyUnansweredOrHangingUp()
+        {
+            WithPhone((phone, line) =>
+            {
+                phone.LineActive(0, true);
+                var states = CallStates(phone);
+                line.RemoteReply = TxCallState.csBusy;
+                phone.DialNumber("100", 1);
+                int call = int.Parse(states[0].Split(' ')[1]);
+                Assert.Equal(new[] { "csBusy " + call, "csDisconnected " + call }, states.GetRange(2, 2));
+                Assert.Equal(0, phone.NumberOfActiveCalls);
+
+                line.RemoteReply = TxCallState.csRingBack;
+                phone.DialNumber("200", 2);
+                Assert.False(phone.IsConnected);
+                line.RemoteAnswer();
+                Assert.True(phone.IsConnected);
+
+                // Without AutoDisconnect the call stays until the program hangs up.
+                phone.AutoDisconnect = false;
+                states.Clear();
+                line.RemoteHangup();
+                Assert.Equal(new[] { "csRemotePartyDisconnected " + phone.CallHandle }, states);
+                Assert.Equal(1, phone.NumberOfActiveCalls);
+                Assert.Equal(0, phone.Hangup());
+            });
+        }
+
+        [Fact]
+        public void ConsultCancelResumesAndConferenceModeJoinsAndClosingTheLineDrops()
+        {
+            WithPhone((phone, line) =>
+            {
+                phone.LineActive(0, true);
+                phone.DialNumber("100", 1);
+                int first = phone.CallHandle;
+                var states = CallStates(phone);
+                phone.ConsultCallDialNumber(TxConsultCallMode.ccmConference, "200");
+                Assert.Equal(0, phone.ConsultCallCancel());
+                Assert.Equal(new[] { "csOnHold " + first, "csUnhold " + first, "csConnected " + first }, states);
+                Assert.Equal(1, phone.NumberOfActiveCalls);
+
+                phone.ConsultCallDialNumber(TxConsultCallMode.ccmConference, "300");
+                states.Clear();
+                Assert.Equal(0, phone.ConsultCallComplete());
+                Assert.Equal("csInConference " + first, states[0]);
+                Assert.Equal(3, phone.NumberOfActiveCalls);
+
+                var before = new List<int>();
+                phone.OnBeforeDisconnect += (s, e) => before.Add(e.callHandle);
+                var lineStates = new List<(TxLineState, int)>();
+                phone.OnLineState += (s, e) => lineStates.Add((e.lineState, e.param1));
+                Assert.Equal(0, phone.LineActive(0, false));
+                Assert.Equal(3, before.Count);
+                Assert.Equal(new[] { (TxLineState.lsDeactivated, 0) }, lineStates);
+                Assert.False(phone.IsActive);
+                Assert.Equal(0, phone.NumberOfActiveCalls);
+            });
+        }
     }
 }
