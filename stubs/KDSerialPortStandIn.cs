@@ -128,7 +128,7 @@ namespace DorroNo.Stubs
                     reply.Add(b);
                     if (b == '\r')
                     {
-                        if (Ansi.GetString(commandLine.ToArray()).TrimStart().ToUpperInvariant().StartsWith("AT")) reply.AddRange(Ansi.GetBytes("\r\nOK\r\n"));
+                        if (Ansi.GetString(commandLine.ToArray()).TrimStart().ToUpperInvariant().StartsWith("AT", StringComparison.Ordinal)) reply.AddRange(Ansi.GetBytes("\r\nOK\r\n"));
                         commandLine.Clear();
                     }
                     else if (b != '\n')
