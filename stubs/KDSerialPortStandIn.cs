@@ -49,7 +49,6 @@ namespace DorroNo.Stubs
         private readonly int controlLink;
         private bool opened;
         private int refNum;
-        private bool waiting;
         private bool aborted;
         private Timer timer;
         private bool timerEnabled;
@@ -240,61 +239,53 @@ namespace DorroNo.Stubs
             lock (sync)
             {
                 if (!opened) return ErrNotOpened;
-                waiting = true;
                 aborted = false;
                 int start = Environment.TickCount;
-                try
+                while (true)
                 {
-                    while (true)
+                    ResponseRule match = null;
+                    int matchEnd = int.MaxValue;
+                    DorroNo.TxWaitResult result = DorroNo.TxWaitResult.wrTimeOut;
+                    foreach (ResponseRule r in responses)
                     {
-                        ResponseRule match = null;
-                        int matchEnd = int.MaxValue;
-                        DorroNo.TxWaitResult result = DorroNo.TxWaitResult.wrTimeOut;
-                        foreach (ResponseRule r in responses)
+                        if (!r.Enabled) continue;
+                        int limit = r.MaxSize > 0 ? Math.Min(r.MaxSize, bufferIn.Count) : bufferIn.Count;
+                        int found = r.Delimiter.Length == 0 ? -1 : Find(0, r.Delimiter, r.CaseSensitive);
+                        if (found >= 0 && found + r.Delimiter.Length <= limit && found + r.Delimiter.Length < matchEnd)
                         {
-                            if (!r.Enabled) continue;
-                            int limit = r.MaxSize > 0 ? Math.Min(r.MaxSize, bufferIn.Count) : bufferIn.Count;
-                            int found = r.Delimiter.Length == 0 ? -1 : Find(0, r.Delimiter, r.CaseSensitive);
-                            if (found >= 0 && found + r.Delimiter.Length <= limit && found + r.Delimiter.Length < matchEnd)
-                            {
-                                match = r;
-                                matchEnd = found + r.Delimiter.Length;
-                                result = DorroNo.TxWaitResult.wrDelimiterFound;
-                            }
-                            else if (r.MaxSize > 0 && bufferIn.Count >= r.MaxSize && r.MaxSize < matchEnd)
-                            {
-                                match = r;
-                                matchEnd = r.MaxSize;
-                                result = DorroNo.TxWaitResult.wrMaxSizeReached;
-                            }
+                            match = r;
+                            matchEnd = found + r.Delimiter.Length;
+                            result = DorroNo.TxWaitResult.wrDelimiterFound;
                         }
-                        if (match != null)
+                        else if (r.MaxSize > 0 && bufferIn.Count >= r.MaxSize && r.MaxSize < matchEnd)
                         {
-                            Response = Ansi.GetString(bufferIn.GetRange(0, matchEnd).ToArray());
-                            bufferIn.RemoveRange(0, matchEnd);
-                            ResponseID = match.ID;
-                            WaitResult = result;
-                            return 0;
+                            match = r;
+                            matchEnd = r.MaxSize;
+                            result = DorroNo.TxWaitResult.wrMaxSizeReached;
                         }
-                        if (aborted || !opened)
-                        {
-                            WaitResult = DorroNo.TxWaitResult.wError;
-                            return aborted ? ErrWaitAborted : ErrNotOpened;
-                        }
-                        int left = MaxWaitTime - (Environment.TickCount - start);
-                        if (left <= 0)
-                        {
-                            Response = "";
-                            ResponseID = 0;
-                            WaitResult = DorroNo.TxWaitResult.wrTimeOut;
-                            return 0;
-                        }
-                        Monitor.Wait(sync, left);
                     }
-                }
-                finally
-                {
-                    waiting = false;
+                    if (match != null)
+                    {
+                        Response = Ansi.GetString(bufferIn.GetRange(0, matchEnd).ToArray());
+                        bufferIn.RemoveRange(0, matchEnd);
+                        ResponseID = match.ID;
+                        WaitResult = result;
+                        return 0;
+                    }
+                    if (aborted || !opened)
+                    {
+                        WaitResult = DorroNo.TxWaitResult.wError;
+                        return aborted ? ErrWaitAborted : ErrNotOpened;
+                    }
+                    int left = MaxWaitTime - (Environment.TickCount - start);
+                    if (left <= 0)
+                    {
+                        Response = "";
+                        ResponseID = 0;
+                        WaitResult = DorroNo.TxWaitResult.wrTimeOut;
+                        return 0;
+                    }
+                    Monitor.Wait(sync, left);
                 }
             }
         }
@@ -303,7 +294,6 @@ namespace DorroNo.Stubs
         {
             lock (sync)
             {
-                if (!waiting) return;
                 aborted = true;
                 Monitor.PulseAll(sync);
             }

@@ -81,10 +81,10 @@ namespace DorroNo.Tests
                 Assert.Equal(TxWaitResult.wrDelimiterFound, result);
                 Assert.Equal(0, port.BufferInUsed);
 
-                // A disabled response is passed over; the max size ends a response without its delimiter.
+                // A disabled response is passed over; the max size ends a response before its delimiter.
                 Assert.Equal(0, port.SendData(Encoding.ASCII.GetBytes("AT&F\rjunk"), 5));
                 port.DisableResponse(1);
-                port.AddResponse(3, 5, "never", false);
+                port.AddResponse(3, 5, "\n", false);
                 Assert.Equal("AT&F\r", Wait(port, 1000, out id, out result));
                 Assert.Equal(3, id);
                 Assert.Equal(TxWaitResult.wrMaxSizeReached, result);
@@ -214,7 +214,10 @@ namespace DorroNo.Tests
                 Assert.Equal(5, port.BufferInFindString(0, "ok", false));
                 Assert.Equal(-1, port.BufferInFindString(6, "OK", true));
 
+                // Neither a case-sensitive response nor a disabled one matches "OK".
                 port.AddResponse(1, 0, "ok", true);
+                port.AddResponse(2, 0, "ok", false);
+                port.DisableResponse(2);
                 int id;
                 TxWaitResult result;
                 int start = Environment.TickCount;
@@ -223,8 +226,9 @@ namespace DorroNo.Tests
                 Assert.Equal(TxWaitResult.wrTimeOut, result);
                 Assert.Equal(9, port.BufferInUsed);
 
-                port.AddResponse(1, 0, "ok", false);
+                port.EnableResponse(2);
                 Assert.Equal("AT\r\r\nOK", Wait(port, 200, out id, out result));
+                Assert.Equal(2, id);
                 Assert.Equal(TxWaitResult.wrDelimiterFound, result);
             });
         }
