@@ -204,7 +204,7 @@ namespace DorroNo.Tests
         }
 
         [Fact]
-        public void WaitResponseTimesOutAndKeepsCaseRules()
+        public void WaitResponseMatchRulesAndTimeOut()
         {
             WithPort((port, phone, modem) =>
             {
@@ -226,7 +226,9 @@ namespace DorroNo.Tests
                 Assert.Equal(TxWaitResult.wrTimeOut, result);
                 Assert.Equal(9, port.BufferInUsed);
 
+                // Of two matching responses, the one that ends first is taken.
                 port.EnableResponse(2);
+                port.AddResponse(3, 0, "OK\r\n", true);
                 Assert.Equal("AT\r\r\nOK", Wait(port, 200, out id, out result));
                 Assert.Equal(2, id);
                 Assert.Equal(TxWaitResult.wrDelimiterFound, result);
