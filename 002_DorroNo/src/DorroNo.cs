@@ -150,7 +150,7 @@ int BufferInFindDataPointer([System.Runtime.InteropServices.In] int StartPos, [S
         [System.Runtime.InteropServices.DispId(202)]
         
 void BufferInAppendDataPointer([System.Runtime.InteropServices.In] int DataPointer, [System.Runtime.InteropServices.In] int DataSize) ;
-        
+        [System.Runtime.InteropServices.DispId(0xcb)]
         int BufferInDataPointer { get; }
         
         [System.Runtime.InteropServices.DispId(48)]

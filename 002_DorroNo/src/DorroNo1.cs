@@ -110,7 +110,7 @@ namespace DorroNo
         
         [System.Runtime.InteropServices.DispIdAttribute(202)]
         public virtual extern void BufferInAppendDataPointer([System.Runtime.InteropServices.InAttribute()] int DataPointer, [System.Runtime.InteropServices.InAttribute()] int DataSize);
-        
+        [System.Runtime.InteropServices.DispIdAttribute(0xcb)]
         public virtual extern int BufferInDataPointer { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         
         [System.Runtime.InteropServices.DispId(48)]
