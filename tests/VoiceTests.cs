@@ -1,0 +1,356 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using AxDorroNo;
+using DorroNo.Stubs;
+using Xunit;
+
+namespace DorroNo.Tests
+{
+    public class VoiceTests : IDisposable
+    {
+        private readonly List<string> files = new List<string>();
+
+        public void Dispose()
+        {
+            foreach (string file in files) File.Delete(file);
+        }
+
+        /// <summary>The events a program receives through the wrapper, as lines such as "ssPlayBegin 1600 0" or "vu 50".</summary>
+        private sealed class Heard
+        {
+            private readonly List<string> lines = new List<string>();
+
+            public Heard(AxKDVoice voice)
+            {
+                voice.OnSoundState += (s, e) => Add(e.state + " " + e.bytePosition + " " + e.errorNumber);
+                voice.OnTimerPlay += (s, e) => Add("play " + e.bytePosition);
+                voice.OnTimerRec += (s, e) => Add("rec " + e.bytePosition);
+                voice.OnVUMeter += (s, e) => Add("vu " + e.level);
+                voice.OnSilenceDetected += (s, e) => Add("silence");
+            }
+
+            private void Add(string line)
+            {
+                lock (lines)
+                {
+                    lines.Add(line);
+                    Monitor.PulseAll(lines);
+                }
+            }
+
+            public string[] Lines(string prefix = "")
+            {
+                lock (lines) return lines.Where(l => l.StartsWith(prefix)).ToArray();
+            }
+
+            public int[] Values(string prefix)
+            {
+                return Lines(prefix + " ").Select(l => int.Parse(l.Split(' ')[1])).ToArray();
+            }
+
+            /// <summary>Waits up to 5 s for <paramref name="count"/> lines starting with <paramref name="prefix"/>.</summary>
+            public bool Wait(string prefix, int count = 1)
+            {
+                DateTime until = DateTime.Now.AddSeconds(5);
+                lock (lines)
+                {
+                    while (lines.Count(l => l.StartsWith(prefix)) < count)
+                    {
+                        if (DateTime.Now >= until) return false;
+                        Monitor.Wait(lines, 100);
+                    }
+                }
+                return true;
+            }
+
+            public void Clear()
+            {
+                lock (lines) lines.Clear();
+            }
+        }
+
+        private static void Run(Action<AxKDVoice, KDVoiceStandIn, Heard> body)
+        {
+            var voice = new AxKDVoice();
+            var control = new KDVoiceStandIn();
+            StandInHost.Attach(voice, control);
+            try
+            {
+                body(voice, control, new Heard(voice));
+            }
+            finally
+            {
+                control.PlayStop();
+                control.RecStop();
+                StandInHost.Detach(voice);
+                voice.Dispose();
+            }
+        }
+
+        private string TempName()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "voice-" + Guid.NewGuid().ToString("N") + ".wav");
+            files.Add(file);
+            return file;
+        }
+
+        private string Wave(int rate, int bits, int channels, byte[] data)
+        {
+            string file = TempName();
+            new WaveFile(rate, bits, channels, data).Save(file);
+            return file;
+        }
+
+        /// <summary>16-bit samples alternating +amplitude and -amplitude.</summary>
+        private static byte[] Tone(int bytes, short amplitude)
+        {
+            var data = new byte[bytes];
+            for (int i = 0; i + 1 < bytes; i += 2) BitConverter.GetBytes((short)(i % 4 == 0 ? amplitude : -amplitude)).CopyTo(data, i);
+            return data;
+        }
+
+        [Fact]
+        public void V1PlaysAWaveFileBetweenItsBytePositionsWithTimerPauseAndMultipleFiles()
+        {
+            string loud = Wave(8000, 16, 1, Tone(9600, 16384));
+            string soft = Wave(8000, 16, 1, Tone(4000, 8192));
+            Run((voice, control, heard) =>
+            {
+                voice.TimerPlayEnabled = true;
+                voice.TimerPlayMilliseconds = 100;
+                voice.EnableVUMeter = true;
+                // 1601 is not on a sample: playback starts at the sample it falls in.
+                Assert.Equal(0, voice.Play(0, loud, 1601, 8000));
+                Assert.Equal(TxPlayingState.psPlaying, voice.PlayingState);
+                Assert.Equal(new[] { 8000, 16, 1 }, new[] { voice.FmtPlaySamplesPerSec, voice.FmtPlayBitsPerSample, voice.FmtPlayChannels });
+                Assert.Equal(0, voice.PlayPause());
+                Assert.Equal(TxPlayingState.psPaused, voice.PlayingState);
+                Assert.Equal(0, voice.PlayContinue());
+                Assert.True(heard.Wait("ssPlayDone"));
+                Assert.Equal(TxPlayingState.psIdle, voice.PlayingState);
+                string[] states = heard.Lines("ss");
+                Assert.Equal(new[] { "ssPlayBegin 1600 0", "ssPlayPaused", "ssPlayResumed", "ssPlayDone 8000 0" }, states.Select(l => l.StartsWith("ssPlayP") || l.StartsWith("ssPlayR") ? l.Split(' ')[0] : l));
+                // 16000 bytes a second: a timer every 1600 bytes played, the VU level of every tick played.
+                Assert.Equal(new[] { 3200, 4800, 6400, 8000 }, heard.Values("play"));
+                Assert.Equal(Enumerable.Repeat(50, 40), heard.Values("vu"));
+
+                heard.Clear();
+                voice.TimerPlayEnabled = false;
+                int total = 0;
+                Assert.Equal(0, voice.PlayMultipleFiles(0, loud + "|" + soft, ref total));
+                Assert.Equal(13600, total);
+                Assert.True(heard.Wait("ssPlayDone"));
+                Assert.Equal(new[] { "ssPlayBegin 0 0", "ssPlayDone 13600 0" }, heard.Lines("ss"));
+                Assert.Equal(Enumerable.Repeat(50, 60).Concat(Enumerable.Repeat(25, 25)), heard.Values("vu"));
+            });
+        }
+
+        [Fact]
+        public void V2RecordsTheMicrophoneIntoAWaveOfTheRecFormatAndDetectsSilence()
+        {
+            string file = TempName();
+            byte[] speech = Tone(320, 8192);
+            Run((voice, control, heard) =>
+            {
+                voice.FmtRecSamplesPerSec = 8000;
+                voice.FmtRecBitsPerSample = 16;
+                voice.FmtRecChannels = 1;
+                voice.TimerRecEnabled = true;
+                voice.TimerRecMilliseconds = 100;
+                voice.EnableVUMeter = true;
+                voice.SilenceDetectionEnabled = true;
+                voice.SilenceDetectionLevel = 20;
+                voice.SilenceDetectionSeconds = 1;
+                control.Microphone = speech;
+                Assert.Equal(0, voice.Rec(0, file));
+                Assert.Equal(TxRecordingState.rsRecording, voice.RecordingState);
+                Assert.Equal(0, voice.RecPause());
+                Assert.Equal(TxRecordingState.rsPaused, voice.RecordingState);
+                Assert.Equal(0, voice.RecContinue());
+                Assert.True(heard.Wait("rec", 3));
+                control.Microphone = null;
+                Assert.True(heard.Wait("silence"));
+                voice.RecStop();
+                Assert.Equal(TxRecordingState.rsIdle, voice.RecordingState);
+
+                string[] states = heard.Lines("ss");
+                Assert.Equal(new[] { "ssRecBegin", "ssRecPaused", "ssRecResumed", "ssRecDone" }, states.Select(l => l.Split(' ')[0]));
+                int recorded = int.Parse(states[3].Split(' ')[1]);
+                WaveFile wave = WaveFile.Load(file);
+                Assert.Equal(new[] { 8000, 16, 1, recorded }, new[] { wave.SamplesPerSec, wave.BitsPerSample, wave.Channels, wave.Data.Length });
+                Assert.Equal(speech, wave.Data.Take(speech.Length));
+                int[] timers = heard.Values("rec");
+                Assert.Equal(Enumerable.Range(1, timers.Length).Select(n => n * 1600), timers);
+                int[] levels = heard.Values("vu");
+                Assert.Equal(new[] { 25, 0 }, new[] { levels.First(), levels.Last() });
+                // Silence is reported after a whole second under the level, not counting the speech before it.
+                int silentSamples = Enumerable.Range(0, wave.Data.Length / 2).Reverse().TakeWhile(i => BitConverter.ToInt16(wave.Data, i * 2) == 0).Count();
+                Assert.InRange(silentSamples, 8000, wave.Data.Length / 2 - 3 * 800);
+            });
+        }
+
+        [Fact]
+        public void V3ValidateFileAndFmtByteToTimeReadTheWaveFormat()
+        {
+            string file = Wave(11025, 8, 2, new byte[11025]);
+            Run((voice, control, heard) =>
+            {
+                int ms = 0, rate = 0, bits = 0, channels = 0;
+                Assert.Equal(0, voice.ValidateFile(file, ref ms, ref rate, ref bits, ref channels));
+                Assert.Equal(new[] { 500, 11025, 8, 2 }, new[] { ms, rate, bits, channels });
+                Assert.Equal("00:00:02", voice.FmtByteToTime(8000, 16, 1, 32000, 0));
+                Assert.Equal("00:01:30.500", voice.FmtByteToTime(11025, 8, 2, 22050 * 90 + 11025, 1));
+            });
+        }
+
+        [Fact]
+        public void V4PlaysMemoryBlocksAndTheMemoryPlayList()
+        {
+            string loud = Wave(8000, 16, 1, Tone(3200, 16384));
+            string soft = Wave(8000, 16, 1, Tone(1600, 8192));
+            Run((voice, control, heard) =>
+            {
+                int loudPointer = 0, loudSize = 0, softPointer = 0, softSize = 0;
+                Assert.Equal(0, voice.MemoryLoadFile(loud, ref loudPointer, ref loudSize));
+                Assert.Equal(0, voice.MemoryLoadFile(soft, ref softPointer, ref softSize));
+                Assert.Equal(new FileInfo(loud).Length, loudSize);
+                int ms = 0, rate = 0, bits = 0, channels = 0;
+                Assert.Equal(0, voice.MemoryGetInfo(loudPointer, loudSize, ref ms, ref rate, ref bits, ref channels));
+                Assert.Equal(new[] { 200, 8000, 16, 1 }, new[] { ms, rate, bits, channels });
+
+                voice.EnableVUMeter = true;
+                Assert.Equal(0, voice.MemoryPlay(loudPointer, loudSize, 0, 1600, -1));
+                Assert.True(heard.Wait("ssPlayDone"));
+                Assert.Equal(new[] { "ssPlayBegin 1600 0", "ssPlayDone 3200 0" }, heard.Lines("ss"));
+                Assert.Equal(Enumerable.Repeat(50, 10), heard.Values("vu"));
+
+                heard.Clear();
+                voice.MemoryListClear();
+                voice.MemoryListAdd(softPointer, softSize);
+                voice.MemoryListAdd(loudPointer, loudSize);
+                int total = 0;
+                Assert.Equal(0, voice.MemoryListPlay(0, ref total));
+                Assert.Equal(4800, total);
+                Assert.True(heard.Wait("ssPlayDone"));
+                Assert.Equal(new[] { "ssPlayBegin 0 0", "ssPlayDone 4800 0" }, heard.Lines("ss"));
+                Assert.Equal(Enumerable.Repeat(25, 10).Concat(Enumerable.Repeat(50, 20)), heard.Values("vu"));
+
+                // A released block is gone, and so is a list that was cleared.
+                voice.MemoryRelease(loudPointer);
+                int refused = voice.MemoryGetInfo(loudPointer, loudSize, ref ms, ref rate, ref bits, ref channels);
+                Assert.NotEqual(0, refused);
+                Assert.Equal(refused, voice.MemoryPlay(loudPointer, loudSize, 0, 0, -1));
+                Assert.Equal(refused, voice.MemoryListPlay(0, ref total));
+                voice.MemoryListClear();
+                Assert.NotEqual(0, voice.MemoryListPlay(0, ref total));
+                voice.MemoryRelease(softPointer);
+            });
+        }
+
+        [Fact]
+        public void V5DevicesListeningAndAutoRepeat()
+        {
+            string file = Wave(8000, 16, 1, Tone(1600, 16384));
+            Run((voice, control, heard) =>
+            {
+                control.PlayDevices = new[] { "Line out", "Handset" };
+                control.RecDevices = new[] { "Line in" };
+                string name = null;
+                Assert.Equal(2, voice.PlayNumberOfDevs);
+                Assert.Equal(0, voice.PlayGetDevName(1, ref name));
+                Assert.Equal("Handset", name);
+                Assert.Equal(1, voice.RecNumberOfDevs);
+                Assert.Equal(0, voice.RecGetDevName(0, ref name));
+                Assert.Equal("Line in", name);
+
+                Assert.Equal(0, voice.ListenStart(1));
+                Assert.Equal(TxListeningAudioState.lasListening, voice.ListeningState);
+                voice.ListenStop();
+                Assert.Equal(TxListeningAudioState.lasIdle, voice.ListeningState);
+
+                // With AutoRepeat the wave plays again from its start until stopped.
+                voice.AutoRepeat = true;
+                voice.TimerPlayEnabled = true;
+                voice.TimerPlayMilliseconds = 50;
+                Assert.Equal(0, voice.Play(1, file, 0, -1));
+                Assert.True(heard.Wait("play", 4));
+                Assert.Equal(new[] { "ssPlayBegin 0 0" }, heard.Lines("ss"));
+                voice.PlayStop();
+                Assert.Equal(TxPlayingState.psIdle, voice.PlayingState);
+                Assert.Equal(new[] { 800, 1600, 800, 1600 }, heard.Values("play").Take(4));
+                Assert.StartsWith("ssPlayDone", heard.Lines("ss").Last());
+            });
+        }
+
+        [Fact]
+        public void MissingFilesAndDataThatIsNotAWaveAreRefusedWithTheirOwnCodes()
+        {
+            string missing = TempName();
+            string text = TempName();
+            File.WriteAllText(text, "RIFF, but not a wave at all");
+            string good = Wave(8000, 16, 1, Tone(1600, 100));
+            string other = Wave(11025, 16, 1, Tone(1600, 100));
+            Run((voice, control, heard) =>
+            {
+                int ms = 0, rate = 0, bits = 0, channels = 0, pointer = 0, size = 0, total = 0;
+                int noFile = voice.Play(0, missing, 0, -1);
+                Assert.NotEqual(0, noFile);
+                Assert.Equal(noFile, voice.ValidateFile(missing, ref ms, ref rate, ref bits, ref channels));
+                Assert.Equal(noFile, voice.MemoryLoadFile(missing, ref pointer, ref size));
+                Assert.Equal(noFile, voice.PlayMultipleFiles(0, good + "|" + missing, ref total));
+
+                int notWave = voice.Play(0, text, 0, -1);
+                Assert.NotEqual(0, notWave);
+                Assert.NotEqual(noFile, notWave);
+                Assert.Equal(notWave, voice.ValidateFile(text, ref ms, ref rate, ref bits, ref channels));
+                Assert.Equal(notWave, voice.MemoryLoadFile(text, ref pointer, ref size));
+                // A memory size that cuts the header off leaves no wave.
+                Assert.Equal(0, voice.MemoryLoadFile(good, ref pointer, ref size));
+                Assert.Equal(notWave, voice.MemoryGetInfo(pointer, 20, ref ms, ref rate, ref bits, ref channels));
+                voice.MemoryRelease(pointer);
+
+                int mixed = voice.PlayMultipleFiles(0, good + "|" + other, ref total);
+                Assert.NotEqual(0, mixed);
+                Assert.Equal(0, total);
+                Assert.Equal(3, new[] { voice.GetErrorMsg(noFile), voice.GetErrorMsg(notWave), voice.GetErrorMsg(mixed) }.Distinct().Count());
+                Assert.Empty(heard.Lines());
+                Assert.Equal(TxPlayingState.psIdle, voice.PlayingState);
+            });
+        }
+
+        [Fact]
+        public void BadDevicesPositionsAndPausingWithNothingPlayingAreRefused()
+        {
+            string file = Wave(8000, 16, 1, Tone(1600, 100));
+            string recFile = TempName();
+            Run((voice, control, heard) =>
+            {
+                string name = "unchanged";
+                int badDevice = voice.Play(2, file, 0, -1);
+                Assert.NotEqual(0, badDevice);
+                Assert.Equal(badDevice, voice.Rec(2, recFile));
+                Assert.Equal(badDevice, voice.PlayGetDevName(2, ref name));
+                Assert.Equal(badDevice, voice.RecGetDevName(-1, ref name));
+                Assert.Equal("unchanged", name);
+                Assert.Equal(badDevice, voice.ListenStart(2));
+                Assert.Equal(TxListeningAudioState.lasIdle, voice.ListeningState);
+                Assert.False(File.Exists(recFile));
+
+                int badPosition = voice.Play(0, file, 1600, -1);
+                Assert.NotEqual(0, badPosition);
+                Assert.Equal(badPosition, voice.Play(0, file, 1000, 800));
+
+                Assert.NotEqual(0, voice.PlayPause());
+                Assert.NotEqual(0, voice.PlayContinue());
+                Assert.NotEqual(0, voice.RecPause());
+                Assert.NotEqual(0, voice.RecContinue());
+                Assert.Equal(TxPlayingState.psIdle, voice.PlayingState);
+                Assert.Equal(TxRecordingState.rsIdle, voice.RecordingState);
+                Assert.Empty(heard.Lines());
+            });
+        }
+    }
+}
