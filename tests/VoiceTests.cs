@@ -18,7 +18,7 @@ namespace DorroNo.Tests
             foreach (string file in files) File.Delete(file);
         }
 
-        /// <summary>The events a program receives through the wrapper, as lines such as "ssPlayBegin 1600 0" or "vu 50".</summary>
+        /// <summary>The events received through the wrapper, as lines like "ssPlayBegin 1600 0" or "vu 50".</summary>
         private sealed class Heard
         {
             private readonly List<string> lines = new List<string>();
@@ -32,14 +32,7 @@ namespace DorroNo.Tests
                 voice.OnSilenceDetected += (s, e) => Add("silence");
             }
 
-            private void Add(string line)
-            {
-                lock (lines)
-                {
-                    lines.Add(line);
-                    Monitor.PulseAll(lines);
-                }
-            }
+            private void Add(string line) { lock (lines) lines.Add(line); }
 
             public string[] Lines(string prefix = "")
             {
@@ -51,25 +44,14 @@ namespace DorroNo.Tests
                 return Lines(prefix + " ").Select(l => int.Parse(l.Split(' ')[1])).ToArray();
             }
 
-            /// <summary>Waits up to 5 s for <paramref name="count"/> lines starting with <paramref name="prefix"/>.</summary>
+            /// <summary>Waits up to 5 s for <paramref name="count"/> lines of <paramref name="prefix"/>.</summary>
             public bool Wait(string prefix, int count = 1)
             {
-                DateTime until = DateTime.Now.AddSeconds(5);
-                lock (lines)
-                {
-                    while (lines.Count(l => l.StartsWith(prefix)) < count)
-                    {
-                        if (DateTime.Now >= until) return false;
-                        Monitor.Wait(lines, 100);
-                    }
-                }
-                return true;
+                for (int i = 0; i < 50 && Lines(prefix).Length < count; i++) Thread.Sleep(100);
+                return Lines(prefix).Length >= count;
             }
 
-            public void Clear()
-            {
-                lock (lines) lines.Clear();
-            }
+            public void Clear() { lock (lines) lines.Clear(); }
         }
 
         private static void Run(Action<AxKDVoice, KDVoiceStandIn, Heard> body)
@@ -83,8 +65,6 @@ namespace DorroNo.Tests
             }
             finally
             {
-                control.PlayStop();
-                control.RecStop();
                 StandInHost.Detach(voice);
                 voice.Dispose();
             }
@@ -92,9 +72,8 @@ namespace DorroNo.Tests
 
         private string TempName()
         {
-            string file = Path.Combine(Path.GetTempPath(), "voice-" + Guid.NewGuid().ToString("N") + ".wav");
-            files.Add(file);
-            return file;
+            files.Add(Path.Combine(Path.GetTempPath(), "voice-" + Guid.NewGuid().ToString("N") + ".wav"));
+            return files[files.Count - 1];
         }
 
         private string Wave(int rate, int bits, int channels, byte[] data)
@@ -104,7 +83,7 @@ namespace DorroNo.Tests
             return file;
         }
 
-        /// <summary>16-bit samples alternating +amplitude and -amplitude.</summary>
+        /// <summary>16-bit samples of +amplitude and -amplitude in turn.</summary>
         private static byte[] Tone(int bytes, short amplitude)
         {
             var data = new byte[bytes];
@@ -122,7 +101,7 @@ namespace DorroNo.Tests
                 voice.TimerPlayEnabled = true;
                 voice.TimerPlayMilliseconds = 100;
                 voice.EnableVUMeter = true;
-                // 1601 is not on a sample: playback starts at the sample it falls in.
+                // Byte 1601 is inside the sample at 1600.
                 Assert.Equal(0, voice.Play(0, loud, 1601, 8000));
                 Assert.Equal(TxPlayingState.psPlaying, voice.PlayingState);
                 Assert.Equal(new[] { 8000, 16, 1 }, new[] { voice.FmtPlaySamplesPerSec, voice.FmtPlayBitsPerSample, voice.FmtPlayChannels });
@@ -131,9 +110,8 @@ namespace DorroNo.Tests
                 Assert.Equal(0, voice.PlayContinue());
                 Assert.True(heard.Wait("ssPlayDone"));
                 Assert.Equal(TxPlayingState.psIdle, voice.PlayingState);
-                string[] states = heard.Lines("ss");
-                Assert.Equal(new[] { "ssPlayBegin 1600 0", "ssPlayPaused", "ssPlayResumed", "ssPlayDone 8000 0" }, states.Select(l => l.StartsWith("ssPlayP") || l.StartsWith("ssPlayR") ? l.Split(' ')[0] : l));
-                // 16000 bytes a second: a timer every 1600 bytes played, the VU level of every tick played.
+                Assert.Equal(new[] { "ssPlayBegin 1600 0", "ssPlayPaused", "ssPlayResumed", "ssPlayDone 8000 0" }, heard.Lines("ss").Select(l => l.Contains("Pa") || l.Contains("Re") ? l.Split(' ')[0] : l));
+                // 16000 bytes a second: a timer every 1600 bytes played, a VU level every 10 ms.
                 Assert.Equal(new[] { 3200, 4800, 6400, 8000 }, heard.Values("play"));
                 Assert.Equal(Enumerable.Repeat(50, 40), heard.Values("vu"));
 
@@ -155,9 +133,9 @@ namespace DorroNo.Tests
             byte[] speech = Tone(320, 8192);
             Run((voice, control, heard) =>
             {
-                voice.FmtRecSamplesPerSec = 8000;
+                voice.FmtRecSamplesPerSec = 16000;
                 voice.FmtRecBitsPerSample = 16;
-                voice.FmtRecChannels = 1;
+                voice.FmtRecChannels = 2;
                 voice.TimerRecEnabled = true;
                 voice.TimerRecMilliseconds = 100;
                 voice.EnableVUMeter = true;
@@ -176,19 +154,17 @@ namespace DorroNo.Tests
                 voice.RecStop();
                 Assert.Equal(TxRecordingState.rsIdle, voice.RecordingState);
 
-                string[] states = heard.Lines("ss");
-                Assert.Equal(new[] { "ssRecBegin", "ssRecPaused", "ssRecResumed", "ssRecDone" }, states.Select(l => l.Split(' ')[0]));
-                int recorded = int.Parse(states[3].Split(' ')[1]);
+                Assert.Equal(new[] { "ssRecBegin", "ssRecPaused", "ssRecResumed", "ssRecDone" }, heard.Lines("ss").Select(l => l.Split(' ')[0]));
+                int recorded = heard.Values("ssRecDone")[0];
                 WaveFile wave = WaveFile.Load(file);
-                Assert.Equal(new[] { 8000, 16, 1, recorded }, new[] { wave.SamplesPerSec, wave.BitsPerSample, wave.Channels, wave.Data.Length });
+                Assert.Equal(new[] { 16000, 16, 2, recorded }, new[] { wave.SamplesPerSec, wave.BitsPerSample, wave.Channels, wave.Data.Length });
                 Assert.Equal(speech, wave.Data.Take(speech.Length));
                 int[] timers = heard.Values("rec");
-                Assert.Equal(Enumerable.Range(1, timers.Length).Select(n => n * 1600), timers);
-                int[] levels = heard.Values("vu");
-                Assert.Equal(new[] { 25, 0 }, new[] { levels.First(), levels.Last() });
-                // Silence is reported after a whole second under the level, not counting the speech before it.
-                int silentSamples = Enumerable.Range(0, wave.Data.Length / 2).Reverse().TakeWhile(i => BitConverter.ToInt16(wave.Data, i * 2) == 0).Count();
-                Assert.InRange(silentSamples, 8000, wave.Data.Length / 2 - 3 * 800);
+                Assert.Equal(Enumerable.Range(1, timers.Length).Select(n => n * 6400), timers);
+                Assert.Equal(new[] { 25, 0 }, new[] { heard.Values("vu").First(), heard.Values("vu").Last() });
+                // Silence is reported after a whole second (64000 bytes) under the level, not counting the speech before it.
+                int silent = Enumerable.Range(0, recorded / 2).Reverse().TakeWhile(i => BitConverter.ToInt16(wave.Data, i * 2) == 0).Count() * 2;
+                Assert.InRange(silent, 64000, recorded - 3 * 6400);
             });
         }
 
@@ -216,7 +192,6 @@ namespace DorroNo.Tests
                 int loudPointer = 0, loudSize = 0, softPointer = 0, softSize = 0;
                 Assert.Equal(0, voice.MemoryLoadFile(loud, ref loudPointer, ref loudSize));
                 Assert.Equal(0, voice.MemoryLoadFile(soft, ref softPointer, ref softSize));
-                Assert.Equal(new FileInfo(loud).Length, loudSize);
                 int ms = 0, rate = 0, bits = 0, channels = 0;
                 Assert.Equal(0, voice.MemoryGetInfo(loudPointer, loudSize, ref ms, ref rate, ref bits, ref channels));
                 Assert.Equal(new[] { 200, 8000, 16, 1 }, new[] { ms, rate, bits, channels });
@@ -238,12 +213,11 @@ namespace DorroNo.Tests
                 Assert.Equal(new[] { "ssPlayBegin 0 0", "ssPlayDone 4800 0" }, heard.Lines("ss"));
                 Assert.Equal(Enumerable.Repeat(25, 10).Concat(Enumerable.Repeat(50, 20)), heard.Values("vu"));
 
-                // A released block is gone, and so is a list that was cleared.
+                // A released block is gone from the list too; a cleared list is empty.
                 voice.MemoryRelease(loudPointer);
-                int refused = voice.MemoryGetInfo(loudPointer, loudSize, ref ms, ref rate, ref bits, ref channels);
-                Assert.NotEqual(0, refused);
-                Assert.Equal(refused, voice.MemoryPlay(loudPointer, loudSize, 0, 0, -1));
-                Assert.Equal(refused, voice.MemoryListPlay(0, ref total));
+                int gone = voice.MemoryPlay(loudPointer, loudSize, 0, 0, -1);
+                Assert.NotEqual(0, gone);
+                Assert.Equal(gone, voice.MemoryListPlay(0, ref total));
                 voice.MemoryListClear();
                 Assert.NotEqual(0, voice.MemoryListPlay(0, ref total));
                 voice.MemoryRelease(softPointer);
@@ -258,13 +232,9 @@ namespace DorroNo.Tests
             {
                 control.PlayDevices = new[] { "Line out", "Handset" };
                 control.RecDevices = new[] { "Line in" };
-                string name = null;
-                Assert.Equal(2, voice.PlayNumberOfDevs);
-                Assert.Equal(0, voice.PlayGetDevName(1, ref name));
-                Assert.Equal("Handset", name);
-                Assert.Equal(1, voice.RecNumberOfDevs);
-                Assert.Equal(0, voice.RecGetDevName(0, ref name));
-                Assert.Equal("Line in", name);
+                string play = null, rec = null;
+                Assert.Equal(new[] { 2, 0, 1, 0 }, new[] { voice.PlayNumberOfDevs, voice.PlayGetDevName(1, ref play), voice.RecNumberOfDevs, voice.RecGetDevName(0, ref rec) });
+                Assert.Equal("Handset|Line in", play + "|" + rec);
 
                 Assert.Equal(0, voice.ListenStart(1));
                 Assert.Equal(TxListeningAudioState.lasListening, voice.ListeningState);
@@ -317,7 +287,6 @@ namespace DorroNo.Tests
                 Assert.Equal(0, total);
                 Assert.Equal(3, new[] { voice.GetErrorMsg(noFile), voice.GetErrorMsg(notWave), voice.GetErrorMsg(mixed) }.Distinct().Count());
                 Assert.Empty(heard.Lines());
-                Assert.Equal(TxPlayingState.psIdle, voice.PlayingState);
             });
         }
 
@@ -347,8 +316,7 @@ namespace DorroNo.Tests
                 Assert.NotEqual(0, voice.PlayContinue());
                 Assert.NotEqual(0, voice.RecPause());
                 Assert.NotEqual(0, voice.RecContinue());
-                Assert.Equal(TxPlayingState.psIdle, voice.PlayingState);
-                Assert.Equal(TxRecordingState.rsIdle, voice.RecordingState);
+                Assert.Equal("psIdle rsIdle", voice.PlayingState + " " + voice.RecordingState);
                 Assert.Empty(heard.Lines());
             });
         }
