@@ -203,12 +203,12 @@ namespace DorroNo.Stubs
 
         public int PlayPause()
         {
-            return Move(ref playing, TxPlayingState.psPlaying, TxPlayingState.psPaused, TxSoundState.ssPlayPaused, playPos, ErrNotPlaying);
+            lock (sync) return Move(ref playing, TxPlayingState.psPlaying, TxPlayingState.psPaused, TxSoundState.ssPlayPaused, playPos, ErrNotPlaying);
         }
 
         public int PlayContinue()
         {
-            return Move(ref playing, TxPlayingState.psPaused, TxPlayingState.psPlaying, TxSoundState.ssPlayResumed, playPos, ErrNotPlaying);
+            lock (sync) return Move(ref playing, TxPlayingState.psPaused, TxPlayingState.psPlaying, TxSoundState.ssPlayResumed, playPos, ErrNotPlaying);
         }
 
         public void PlayStop()
@@ -249,12 +249,12 @@ namespace DorroNo.Stubs
 
         public int RecPause()
         {
-            return Move(ref recording, TxRecordingState.rsRecording, TxRecordingState.rsPaused, TxSoundState.ssRecPaused, RecordedBytes, ErrNotRecording);
+            lock (sync) return Move(ref recording, TxRecordingState.rsRecording, TxRecordingState.rsPaused, TxSoundState.ssRecPaused, RecordedBytes, ErrNotRecording);
         }
 
         public int RecContinue()
         {
-            return Move(ref recording, TxRecordingState.rsPaused, TxRecordingState.rsRecording, TxSoundState.ssRecResumed, RecordedBytes, ErrNotRecording);
+            lock (sync) return Move(ref recording, TxRecordingState.rsPaused, TxRecordingState.rsRecording, TxSoundState.ssRecResumed, RecordedBytes, ErrNotRecording);
         }
 
         public void RecStop()
@@ -362,15 +362,12 @@ namespace DorroNo.Stubs
             return 0;
         }
 
-        /// <summary>Pause and continue: moves <paramref name="state"/> from one state to the other and raises <paramref name="sound"/>.</summary>
+        /// <summary>Pause and continue, under the lock: moves <paramref name="state"/> from one state to the other and raises <paramref name="sound"/>.</summary>
         private int Move<T>(ref T state, T from, T to, TxSoundState sound, int position, int error)
         {
-            lock (sync)
-            {
-                if (!state.Equals(from)) return error;
-                state = to;
-                Raise<IKDVoiceEvents>(s => s.OnSoundState(sound, position, 0));
-            }
+            if (!state.Equals(from)) return error;
+            state = to;
+            Raise<IKDVoiceEvents>(s => s.OnSoundState(sound, position, 0));
             return 0;
         }
 

@@ -34,15 +34,9 @@ namespace DorroNo.Tests
 
             private void Add(string line) { lock (lines) lines.Add(line); }
 
-            public string[] Lines(string prefix = "")
-            {
-                lock (lines) return lines.Where(l => l.StartsWith(prefix)).ToArray();
-            }
+            public string[] Lines(string prefix = "") { lock (lines) return lines.Where(l => l.StartsWith(prefix)).ToArray(); }
 
-            public int[] Values(string prefix)
-            {
-                return Lines(prefix + " ").Select(l => int.Parse(l.Split(' ')[1])).ToArray();
-            }
+            public int[] Values(string prefix) { return Lines(prefix + " ").Select(l => int.Parse(l.Split(' ')[1])).ToArray(); }
 
             /// <summary>Waits up to 5 s for <paramref name="count"/> lines of <paramref name="prefix"/>.</summary>
             public bool Wait(string prefix, int count = 1)
@@ -52,6 +46,14 @@ namespace DorroNo.Tests
             }
 
             public void Clear() { lock (lines) lines.Clear(); }
+
+            /// <summary>While paused, no sound goes by: no VU level comes in 100 ms.</summary>
+            public void AssertPaused()
+            {
+                int levels = Lines("vu").Length;
+                Thread.Sleep(100);
+                Assert.Equal(levels, Lines("vu").Length);
+            }
         }
 
         private static void Run(Action<AxKDVoice, KDVoiceStandIn, Heard> body)
@@ -107,6 +109,7 @@ namespace DorroNo.Tests
                 Assert.Equal(new[] { 8000, 16, 1 }, new[] { voice.FmtPlaySamplesPerSec, voice.FmtPlayBitsPerSample, voice.FmtPlayChannels });
                 Assert.Equal(0, voice.PlayPause());
                 Assert.Equal(TxPlayingState.psPaused, voice.PlayingState);
+                heard.AssertPaused();
                 Assert.Equal(0, voice.PlayContinue());
                 Assert.True(heard.Wait("ssPlayDone"));
                 Assert.Equal(TxPlayingState.psIdle, voice.PlayingState);
@@ -147,6 +150,7 @@ namespace DorroNo.Tests
                 Assert.Equal(TxRecordingState.rsRecording, voice.RecordingState);
                 Assert.Equal(0, voice.RecPause());
                 Assert.Equal(TxRecordingState.rsPaused, voice.RecordingState);
+                heard.AssertPaused();
                 Assert.Equal(0, voice.RecContinue());
                 Assert.True(heard.Wait("rec", 3));
                 control.Microphone = null;
