@@ -260,10 +260,9 @@ namespace DorroNo.Tests
         }
 
         [Fact]
-        public void MissingFilesAndDataThatIsNotAWaveAreRefusedWithTheirOwnCodes()
+        public void RefusedCallsReturnTheirOwnCodeAndRaiseNothing()
         {
-            string missing = TempName();
-            string text = TempName();
+            string missing = TempName(), text = TempName(), recFile = TempName();
             File.WriteAllText(text, "RIFF, but not a wave at all");
             string good = Wave(8000, 16, 1, Tone(1600, 100));
             string other = Wave(11025, 16, 1, Tone(1600, 100));
@@ -271,56 +270,41 @@ namespace DorroNo.Tests
             {
                 int ms = 0, rate = 0, bits = 0, channels = 0, pointer = 0, size = 0, total = 0;
                 int noFile = voice.Play(0, missing, 0, -1);
-                Assert.NotEqual(0, noFile);
                 Assert.Equal(noFile, voice.ValidateFile(missing, ref ms, ref rate, ref bits, ref channels));
                 Assert.Equal(noFile, voice.MemoryLoadFile(missing, ref pointer, ref size));
                 Assert.Equal(noFile, voice.PlayMultipleFiles(0, good + "|" + missing, ref total));
 
                 int notWave = voice.Play(0, text, 0, -1);
-                Assert.NotEqual(0, notWave);
-                Assert.NotEqual(noFile, notWave);
                 Assert.Equal(notWave, voice.ValidateFile(text, ref ms, ref rate, ref bits, ref channels));
                 Assert.Equal(notWave, voice.MemoryLoadFile(text, ref pointer, ref size));
                 // A memory size that cuts the header off leaves no wave.
                 Assert.Equal(0, voice.MemoryLoadFile(good, ref pointer, ref size));
                 Assert.Equal(notWave, voice.MemoryGetInfo(pointer, 20, ref ms, ref rate, ref bits, ref channels));
                 voice.MemoryRelease(pointer);
-
                 int mixed = voice.PlayMultipleFiles(0, good + "|" + other, ref total);
-                Assert.NotEqual(0, mixed);
                 Assert.Equal(0, total);
-                Assert.Equal(3, new[] { voice.GetErrorMsg(noFile), voice.GetErrorMsg(notWave), voice.GetErrorMsg(mixed) }.Distinct().Count());
-                Assert.Empty(heard.Lines());
-            });
-        }
 
-        [Fact]
-        public void BadDevicesPositionsAndPausingWithNothingPlayingAreRefused()
-        {
-            string file = Wave(8000, 16, 1, Tone(1600, 100));
-            string recFile = TempName();
-            Run((voice, control, heard) =>
-            {
                 string name = "unchanged";
-                int badDevice = voice.Play(2, file, 0, -1);
-                Assert.NotEqual(0, badDevice);
+                int badDevice = voice.Play(2, good, 0, -1);
                 Assert.Equal(badDevice, voice.Rec(2, recFile));
                 Assert.Equal(badDevice, voice.PlayGetDevName(2, ref name));
                 Assert.Equal(badDevice, voice.RecGetDevName(-1, ref name));
-                Assert.Equal("unchanged", name);
                 Assert.Equal(badDevice, voice.ListenStart(2));
-                Assert.Equal(TxListeningAudioState.lasIdle, voice.ListeningState);
+                Assert.Equal("unchanged", name);
                 Assert.False(File.Exists(recFile));
 
-                int badPosition = voice.Play(0, file, 1600, -1);
-                Assert.NotEqual(0, badPosition);
-                Assert.Equal(badPosition, voice.Play(0, file, 1000, 800));
+                int badPosition = voice.Play(0, good, 1600, -1);
+                Assert.Equal(badPosition, voice.Play(0, good, 1000, 800));
+                int notPlaying = voice.PlayPause();
+                Assert.Equal(notPlaying, voice.PlayContinue());
+                int notRecording = voice.RecPause();
+                Assert.Equal(notRecording, voice.RecContinue());
 
-                Assert.NotEqual(0, voice.PlayPause());
-                Assert.NotEqual(0, voice.PlayContinue());
-                Assert.NotEqual(0, voice.RecPause());
-                Assert.NotEqual(0, voice.RecContinue());
-                Assert.Equal("psIdle rsIdle", voice.PlayingState + " " + voice.RecordingState);
+                // Each refusal has its own code and text.
+                var codes = new[] { noFile, notWave, mixed, badDevice, badPosition, notPlaying, notRecording };
+                Assert.DoesNotContain(0, codes);
+                Assert.Equal(codes.Length, codes.Select(voice.GetErrorMsg).Distinct().Count());
+                Assert.Equal("psIdle rsIdle lasIdle", voice.PlayingState + " " + voice.RecordingState + " " + voice.ListeningState);
                 Assert.Empty(heard.Lines());
             });
         }
