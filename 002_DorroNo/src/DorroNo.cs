@@ -3,7 +3,6 @@ namespace DorroNo {
     using System.Runtime.InteropServices;
     using System.Security.Permissions;
 
-    // Enum declarations
     // TypeLib Event Delegates
     [System.Runtime.InteropServices.ComVisible(false)]
     public delegate void IKDPhoneEvents_OnConsultCallStateEventHandler([System.Runtime.InteropServices.In] DorroNo.TxConsultCallState CallState, [System.Runtime.InteropServices.In] int Param1, [System.Runtime.InteropServices.In] int ConsultCallHandle, [System.Runtime.InteropServices.In] int PrimaryCallHandle);

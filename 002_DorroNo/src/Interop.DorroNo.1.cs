@@ -827,11 +827,6 @@ namespace DorroNo {
         psClosed = 1,
         
         psError = 2,
-        /// <summary>
-        /// Each value must equal the number the COM component sends across the boundary. Renumbering a
-        /// member silently changes how incoming events are read. The same applies to every enum in this
-        /// file.
-        /// </summary>
         pstOutputBufEmpty = 4,
     }
     
