@@ -107,22 +107,19 @@ namespace DorroNo.Stubs
             Negotiate(phone);
             // Only the image crosses the line; the tags and compression written are this control's settings.
             var received = new TiffFile();
-            int[] compression = { 1, 3, 3, 4 };
             foreach (TiffPage page in sent.Pages)
             {
                 if (stopping) break;
                 int number = received.Pages.Count + 1;
                 State(TxFaxState.fsReceivePageBegin, number, null);
                 var copy = new TiffPage(page.Width, page.Height, page.Data);
-                copy.Compression = compression[(int)TIFFCompression];
-                copy.T4Options = TIFFCompression == TxFaxTIFFCompression.ftcMR ? 1 : 0;
                 AddText(copy, 269, TIFFTagDocName);
                 AddText(copy, 270, TIFFTagImageDesc);
                 AddText(copy, 285, TIFFTagPageName);
                 AddText(copy, 305, TIFFTagSoftware);
                 AddText(copy, 315, TIFFTagArtist);
                 received.Pages.Add(copy);
-                received.Save(FaxFileName);
+                received.Save(FaxFileName, TIFFCompression);
                 Raise<IKDFaxEvents>(s => s.OnPageProgress(TxFaxOperation.foPageReceiving, number, page.Data.Length, number * 100 / sent.Pages.Count));
                 State(TxFaxState.fsReceivePageDone, number, null);
             }
@@ -168,25 +165,31 @@ namespace DorroNo.Stubs
             if (!string.IsNullOrEmpty(text)) page.Text[tag] = text;
         }
 
-        /// <summary>Sends pages <paramref name="pageBegin"/> to <paramref name="pageEnd"/> (from 1) of a TIFF image; <paramref name="missing"/> is the code when there is no image.</summary>
+        /// <summary>Sends pages <paramref name="pageBegin"/> to <paramref name="pageEnd"/> (from 1) of a TIFF image, after the cover page file's
+        /// pages while CoverPageEnabled is set; <paramref name="missing"/> is the code when there is no image.</summary>
         private int Send(int link, byte[] image, int missing, int pageBegin, int pageEnd)
         {
             IKDPhone phone;
             int error = Connect(link, out phone);
             if (error != 0) return error;
             if (image == null) return missing;
-            TiffFile tiff = TiffFile.Parse(image);
+            TiffFile tiff = TiffFile.Parse(image), cover = null;
             if (tiff == null) return NotTiff;
             if (pageBegin < 1 || pageEnd < pageBegin || pageEnd > tiff.Pages.Count) return OutsideFile;
+            if (CoverPageEnabled && (error = Open(CoverPageFile, out cover)) != 0) return error;
+            // Each page with its number in its own file.
+            var pages = new List<KeyValuePair<int, TiffPage>>();
+            for (int number = 1; cover != null && number <= cover.Pages.Count; number++) pages.Add(new KeyValuePair<int, TiffPage>(number, cover.Pages[number - 1]));
+            for (int number = pageBegin; number <= pageEnd; number++) pages.Add(new KeyValuePair<int, TiffPage>(number, tiff.Pages[number - 1]));
             Negotiate(phone);
             RemoteReceived.Clear();
-            for (int number = pageBegin; number <= pageEnd && !stopping; number++)
+            for (int i = 0; i < pages.Count && !stopping; i++)
             {
-                TiffPage page = tiff.Pages[number - 1];
+                int number = pages[i].Key, percent = (i + 1) * 100 / pages.Count;
+                TiffPage page = pages[i].Value;
                 State(TxFaxState.fsSendPageBegin, number, null);
                 if (!string.IsNullOrEmpty(pageText)) State(TxFaxState.fsWritePageText, number, pageText);
                 RemoteReceived.Add(page);
-                int percent = (number - pageBegin + 1) * 100 / (pageEnd - pageBegin + 1);
                 Raise<IKDFaxEvents>(s => s.OnPageProgress(TxFaxOperation.foPageSending, number, page.Data.Length, percent));
                 State(TxFaxState.fsSendPageDone, number, null);
             }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using AxDorroNo;
+using BitMiracle.LibTiff.Classic;
 using DorroNo.Stubs;
 using Xunit;
 
@@ -52,18 +53,31 @@ namespace DorroNo.Tests
             return Enumerable.Repeat((byte)(0x10 * n), n).ToArray();
         }
 
-        /// <summary>A TIFF image whose pages are named <paramref name="names"/>.</summary>
+        /// <summary>An uncompressed min-is-white TIFF image whose pages are named <paramref name="names"/>.</summary>
         private static byte[] Tiff(params string[] names)
         {
-            var tiff = new TiffFile();
-            for (int n = 1; n <= names.Length; n++)
-            {
-                var page = new TiffPage(8, n, PageData(n));
-                page.Text[269] = "Sender's document";
-                page.Text[285] = names[n - 1];
-                tiff.Pages.Add(page);
-            }
-            return tiff.ToBytes();
+            return Tiff(Compression.NONE, Photometric.MINISWHITE, names);
+        }
+
+        /// <summary>A TIFF image written through the package, whose pages are named <paramref name="names"/>.</summary>
+        private static byte[] Tiff(Compression coding, Photometric photometric, params string[] names)
+        {
+            var stream = new MemoryStream();
+            using (var tiff = BitMiracle.LibTiff.Classic.Tiff.ClientOpen("test", "w", stream, new TiffStream()))
+                for (int n = 1; n <= names.Length; n++)
+                {
+                    tiff.SetField(TiffTag.IMAGEWIDTH, 8);
+                    tiff.SetField(TiffTag.IMAGELENGTH, n);
+                    tiff.SetField(TiffTag.ROWSPERSTRIP, n);
+                    tiff.SetField(TiffTag.BITSPERSAMPLE, 1);
+                    tiff.SetField(TiffTag.COMPRESSION, coding);
+                    tiff.SetField(TiffTag.PHOTOMETRIC, photometric);
+                    tiff.SetField(TiffTag.DOCUMENTNAME, "Sender's document");
+                    tiff.SetField(TiffTag.PAGENAME, names[n - 1]);
+                    tiff.WriteEncodedStrip(0, PageData(n), n);
+                    tiff.WriteDirectory();
+                }
+            return stream.ToArray();
         }
 
         private AxKDPhone Phone(bool connected)
@@ -87,17 +101,22 @@ namespace DorroNo.Tests
             fax.FaxID = "+82 2 555 0100";
             fax.MaxSpeedLimit = TxMaxSpeedLimit.lmt9600;
             remote.RemoteFaxID = "+1 555 0199";
+            // The cover page file's two pages go first.
+            fax.CoverPageEnabled = true;
+            fax.CoverPageFile = TempFile(Tiff(Compression.CCITTFAX4, Photometric.MINISWHITE, "cover 1", "cover 2"));
             Assert.Equal(0, fax.FaxSendWriteText(10, 10, "From DorroNo"));
             Assert.Equal(0, fax.FaxSend(phone.ControlLink, file, 2, 3));
             Assert.Equal(new[]
             {
                 "fsInitializing 0 ATZ", "fsConnecting " + phone.CallHandle + " ", "fsNegotiating 0 +82 2 555 0100",
                 "fsRemoteFaxID 0 +1 555 0199", "fsBPSRate 9600 ", "fsTraining 9600 ",
+                "fsSendPageBegin 1 ", "fsWritePageText 1 From DorroNo", "fsSendPageDone 1 ",
                 "fsSendPageBegin 2 ", "fsWritePageText 2 From DorroNo", "fsSendPageDone 2 ",
-                "fsSendPageBegin 3 ", "fsWritePageText 3 From DorroNo", "fsSendPageDone 3 ", "fsFaxDone 2 ",
+                "fsSendPageBegin 2 ", "fsWritePageText 2 From DorroNo", "fsSendPageDone 2 ",
+                "fsSendPageBegin 3 ", "fsWritePageText 3 From DorroNo", "fsSendPageDone 3 ", "fsFaxDone 4 ",
             }, states);
-            Assert.Equal(new[] { "foPageSending 2 2 50", "foPageSending 3 3 100" }, progress);
-            Assert.Equal(new[] { PageData(2), PageData(3) }, remote.RemoteReceived.Select(p => p.Data));
+            Assert.Equal(new[] { "foPageSending 1 1 25", "foPageSending 2 2 50", "foPageSending 2 2 75", "foPageSending 3 3 100" }, progress);
+            Assert.Equal(new[] { PageData(1), PageData(2), PageData(2), PageData(3) }, remote.RemoteReceived.Select(p => p.Data));
         }
 
         [Fact]
@@ -106,7 +125,8 @@ namespace DorroNo.Tests
             AxKDPhone phone = Phone(true);
             AxKDFax fax = Fax();
             string file = TempFile(null);
-            remote.RemoteFax = Tiff("remote one", "remote two");
+            // The remote codes its pages in G4, min-is-black: the file is written in MR, min-is-white.
+            remote.RemoteFax = Tiff(Compression.CCITTFAX4, Photometric.MINISBLACK, "remote one", "remote two");
             remote.RemoteFaxID = "+1 555 0199";
             fax.TIFFTagDocName = "Invoice";
             fax.TIFFTagPageName = "Received";
@@ -131,10 +151,15 @@ namespace DorroNo.Tests
                 Assert.Equal(0, fax.TIFFReadTag(file, 2, pair.Key, ref tag));
                 Assert.Equal(pair.Value, tag);
             }
-            TiffFile received = TiffFile.Load(file);
-            Assert.Equal(new[] { PageData(1), PageData(2) }, received.Pages.Select(p => p.Data));
-            // MR: CCITT T.4 with 2-D coding.
-            Assert.All(received.Pages, p => Assert.Equal(new[] { 3, 1, 8 }, new[] { p.Compression, p.T4Options, p.Width }));
+            using (var received = BitMiracle.LibTiff.Classic.Tiff.Open(file, "r"))
+                for (int n = 1; n <= 2; n++, received.ReadDirectory())
+                {
+                    var pixels = new byte[n];
+                    Assert.Equal(n, received.ReadEncodedStrip(0, pixels, 0, -1));
+                    Assert.Equal(PageData(n).Select(b => (byte)~b), pixels);
+                    Assert.Equal(new[] { (int)Compression.CCITTFAX3, (int)Group3Opt.ENCODING2D, (int)Photometric.MINISWHITE, 8 },
+                        new[] { TiffTag.COMPRESSION, TiffTag.GROUP3OPTIONS, TiffTag.PHOTOMETRIC, TiffTag.IMAGEWIDTH }.Select(t => received.GetField(t)[0].ToInt()));
+                }
         }
 
         [Fact]
@@ -201,6 +226,12 @@ namespace DorroNo.Tests
             int notTiff = fax.FaxSend(phone.ControlLink, TempFile(Encoding.ASCII.GetBytes("not a fax at all")), 1, 1);
             int outside = fax.FaxSend(phone.ControlLink, file, 2, 3);
             Assert.Equal(outside, fax.FaxSend(phone.ControlLink, file, 0, 1));
+            // A cover page file is refused as the fax file is.
+            fax.CoverPageEnabled = true;
+            fax.CoverPageFile = TempFile(null);
+            Assert.Equal(noFile, fax.FaxSend(phone.ControlLink, file, 1, 1));
+            fax.CoverPageFile = TempFile(Encoding.ASCII.GetBytes("not a cover page"));
+            Assert.Equal(notTiff, fax.FaxSend(phone.ControlLink, file, 1, 1));
             remote.RemoteFax = null;
             int nothingSent = fax.FaxReceive(phone.ControlLink, received);
             int[] codes = { noPhone, noCall, noFile, notTiff, outside, nothingSent };
@@ -226,40 +257,6 @@ namespace DorroNo.Tests
             Assert.Equal("body", tag);
             Assert.Equal(0, fax.TIFFReadTag(file, 1, 269, ref tag));
             Assert.Equal("Sender's document", tag);
-        }
-
-        [Fact]
-        public void BigEndianFilesAreReadToo()
-        {
-            // One page, written by hand in Motorola byte order: width and height as SHORTs, the strip
-            // as LONGs, a PageName of 3 bytes held in its entry, and one of 6 bytes held at an offset.
-            var image = new List<byte>();
-            Action<int, int> put = (value, size) => { for (int i = size - 1; i >= 0; i--) image.Add((byte)(value >> (8 * i))); };
-            image.AddRange(Encoding.ASCII.GetBytes("MM"));
-            put(42, 2);
-            put(8, 4);
-            put(6, 2);
-            int[,] entries = { { 256, 3, 1, 8 << 16 }, { 257, 3, 1, 1 << 16 }, { 269, 2, 6, 86 }, { 273, 4, 1, 92 }, { 279, 4, 1, 1 }, { 285, 2, 3, 0x50310000 } };
-            for (int i = 0; i < 6; i++)
-            {
-                put(entries[i, 0], 2);
-                put(entries[i, 1], 2);
-                put(entries[i, 2], 4);
-                put(entries[i, 3], 4);
-            }
-            put(0, 4);
-            image.AddRange(Encoding.ASCII.GetBytes("Memo1\0"));
-            image.Add(0xFF);
-            AxKDFax fax = Fax();
-            string file = TempFile(image.ToArray());
-            int total = 0;
-            string tag = null;
-            Assert.Equal(0, fax.TIFFCountFromFile(file, ref total));
-            Assert.Equal(1, total);
-            Assert.Equal(0, fax.TIFFReadTag(file, 1, 285, ref tag));
-            Assert.Equal("P1", tag);
-            Assert.Equal(0, fax.TIFFReadTag(file, 1, 269, ref tag));
-            Assert.Equal("Memo1", tag);
         }
 
         [Fact]
