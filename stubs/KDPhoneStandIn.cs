@@ -258,7 +258,8 @@ namespace DorroNo.Stubs
         {
             Call call = Current();
             if (call == null) return ErrNoCall;
-            if (call.State != TxCallState.csConnected) return ErrCallState;
+            // A consult call has no on-hold state: its primary call is the one held.
+            if (call.State != TxCallState.csConnected || call.Consult) return ErrCallState;
             Set(call, TxCallState.csOnHold);
             return 0;
         }

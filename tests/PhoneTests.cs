@@ -125,6 +125,11 @@ namespace DorroNo.Tests
             Assert.Equal((TxConsultCallState.ccsStarted, (int)TxConsultCallMode.ccmTransfer, second, first), consult[0]);
             Assert.Equal(new[] { TxConsultCallState.ccsStarted, TxConsultCallState.ccsDialing, TxConsultCallState.ccsProceeding, TxConsultCallState.ccsRingBack, TxConsultCallState.ccsConnected }, consult.ConvertAll(c => c.Item1).ToArray());
             Assert.Equal("csOnHold " + first, states[3]);
+            // The consult call cannot be held: refused as a call already on hold, and it stays connected.
+            phone.CallHandle = second;
+            var state = TxCallState.csDisconnected;
+            Assert.Equal(new[] { ErrCallState, 0 }, new[] { phone.Hold(), phone.GetCallState(1, ref state) });
+            Assert.Equal((TxCallState.csConnected, 5), (state, consult.Count));
             Assert.Equal(0, phone.ConsultCallComplete());
             Assert.Equal(new[] { Args("tiReason 200", (int)TxReason.KDCALLREASON_TRANSFER, first) }, info);
             Assert.Equal("csDisconnected " + first, states[states.Count - 1]);
