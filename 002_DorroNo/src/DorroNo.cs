@@ -149,7 +149,7 @@ int BufferInFindDataPointer([System.Runtime.InteropServices.In] int StartPos, [S
         [System.Runtime.InteropServices.DispId(202)]
         
 void BufferInAppendDataPointer([System.Runtime.InteropServices.In] int DataPointer, [System.Runtime.InteropServices.In] int DataSize) ;
-        [System.Runtime.InteropServices.DispId(0xcb)]
+        [System.Runtime.InteropServices.DispId(203)]
         int BufferInDataPointer { get; }
         
         [System.Runtime.InteropServices.DispId(48)]

@@ -110,71 +110,72 @@ namespace DorroNo
         
         [System.Runtime.InteropServices.DispIdAttribute(202)]
         public virtual extern void BufferInAppendDataPointer([System.Runtime.InteropServices.InAttribute()] int DataPointer, [System.Runtime.InteropServices.InAttribute()] int DataSize);
-        [System.Runtime.InteropServices.DispIdAttribute(0xcb)]
-        public virtual extern int BufferInDataPointer { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispId(48)]
-        public virtual extern bool BufferInEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(203)]
+        public virtual extern int BufferInDataPointer { get; }
         
-        [System.Runtime.InteropServices.DispId(44)]
-        public virtual extern int BufferInSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(48)]
+        public virtual extern bool BufferInEnabled { get; set; }
         
-        [System.Runtime.InteropServices.DispId(47)]
-        public virtual extern int BufferInUsed { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.InteropServices.DispIdAttribute(44)]
+        public virtual extern int BufferInSize { get; set; }
         
-        [System.Runtime.InteropServices.DispId(57)]
-        public virtual extern int ControlLink { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.InteropServices.DispIdAttribute(47)]
+        public virtual extern int BufferInUsed { get; }
         
-        [System.Runtime.InteropServices.DispId(56)]
-        public virtual extern TxDataReceiveAs DataReceiveAs { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(57)]
+        public virtual extern int ControlLink { get; }
         
-        [System.Runtime.InteropServices.DispId(14)]
-        public virtual extern bool IsOpened { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [System.Runtime.InteropServices.DispIdAttribute(56)]
+        public virtual extern TxDataReceiveAs DataReceiveAs { get; set; }
         
-        [System.Runtime.InteropServices.DispId(37)]
-        public virtual extern string LicenseKey { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(14)]
+        public virtual extern bool IsOpened { get; }
         
-        [System.Runtime.InteropServices.DispId(38)]
-        public virtual extern string LicenseName { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(37)]
+        public virtual extern string LicenseKey { get; set; }
         
-        [System.Runtime.InteropServices.DispId(50)]
-        public virtual extern TxBaudRate ManualBaudRate { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(38)]
+        public virtual extern string LicenseName { get; set; }
         
-        [System.Runtime.InteropServices.DispId(51)]
-        public virtual extern TxDataBits ManualDataBits { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(50)]
+        public virtual extern TxBaudRate ManualBaudRate { get; set; }
         
-        [System.Runtime.InteropServices.DispId(54)]
-        public virtual extern TxHwFlowControl ManualHardwareFlow { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(51)]
+        public virtual extern TxDataBits ManualDataBits { get; set; }
         
-        [System.Runtime.InteropServices.DispId(53)]
-        public virtual extern TxParity ManualParity { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(54)]
+        public virtual extern TxHwFlowControl ManualHardwareFlow { get; set; }
         
-        [System.Runtime.InteropServices.DispId(49)]
-        public virtual extern TxPortNumber ManualPort { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(53)]
+        public virtual extern TxParity ManualParity { get; set; }
         
-        [System.Runtime.InteropServices.DispId(55)]
-        public virtual extern TxSwFlowControl ManualSoftwareFlow { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(49)]
+        public virtual extern TxPortNumber ManualPort { get; set; }
         
-        [System.Runtime.InteropServices.DispId(52)]
-        public virtual extern TxStopBits ManualStopBits { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(55)]
+        public virtual extern TxSwFlowControl ManualSoftwareFlow { get; set; }
         
-        [System.Runtime.InteropServices.DispId(9)]
-        public virtual extern int MaxReceiveSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(52)]
+        public virtual extern TxStopBits ManualStopBits { get; set; }
         
-        [System.Runtime.InteropServices.DispId(10)]
-        public virtual extern int MaxSendSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        public virtual extern int MaxReceiveSize { get; set; }
         
-        [System.Runtime.InteropServices.DispId(11)]
-        public virtual extern bool MonitorReceiveData { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(10)]
+        public virtual extern int MaxSendSize { get; set; }
         
-        [System.Runtime.InteropServices.DispId(12)]
-        public virtual extern bool TimerEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(11)]
+        public virtual extern bool MonitorReceiveData { get; set; }
         
-        [System.Runtime.InteropServices.DispId(13)]
-        public virtual extern int TimerInterval { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(12)]
+        public virtual extern bool TimerEnabled { get; set; }
         
-        [System.Runtime.InteropServices.DispId(15)]
-        public virtual extern string Version { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [System.Runtime.InteropServices.DispIdAttribute(13)]
+        public virtual extern int TimerInterval { get; set; }
+        
+        [System.Runtime.InteropServices.DispIdAttribute(15)]
+        public virtual extern string Version { get; set; }
 
         // Events of the source interface, raised through IKDSerialPortEvents_EventProvider.
         public virtual extern event IKDSerialPortEvents_OnReceiveDataMemEventHandler OnReceiveDataMem;

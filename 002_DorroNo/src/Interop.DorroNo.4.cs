@@ -202,86 +202,86 @@ namespace DorroNo {
         [DispIdAttribute(213)]
         public virtual extern void MemoryRelease(int MemoryPointer);
         
-        [System.Runtime.InteropServices.DispId(214)]
-        public virtual extern bool AutoRepeat { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(214)]
+        public virtual extern bool AutoRepeat { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(218)]
-        public virtual extern bool BackgroundAutoRepeat { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(218)]
+        public virtual extern bool BackgroundAutoRepeat { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(216)]
-        public virtual extern bool BackgroundEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(216)]
+        public virtual extern bool BackgroundEnabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(215)]
-        public virtual extern string BackgroundFiles { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(215)]
+        public virtual extern string BackgroundFiles { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(217)]
-        public virtual extern int BackgroundVolume { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(217)]
+        public virtual extern int BackgroundVolume { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(201)]
-        public virtual extern bool EnableVUMeter { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(201)]
+        public virtual extern bool EnableVUMeter { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(27)]
-        public virtual extern int FmtPlayBitsPerSample { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(27)]
+        public virtual extern int FmtPlayBitsPerSample { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispId(28)]
-        public virtual extern int FmtPlayChannels { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(28)]
+        public virtual extern int FmtPlayChannels { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispId(29)]
-        public virtual extern int FmtPlaySamplesPerSec { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(29)]
+        public virtual extern int FmtPlaySamplesPerSec { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispId(30)]
-        public virtual extern int FmtRecBitsPerSample { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(30)]
+        public virtual extern int FmtRecBitsPerSample { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(31)]
-        public virtual extern int FmtRecChannels { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(31)]
+        public virtual extern int FmtRecChannels { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(32)]
-        public virtual extern int FmtRecSamplesPerSec { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(32)]
+        public virtual extern int FmtRecSamplesPerSec { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(1)]
-        public virtual extern string LicenseKey { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(1)]
+        public virtual extern string LicenseKey { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(18)]
-        public virtual extern string LicenseName { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(18)]
+        public virtual extern string LicenseName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(204)]
-        public virtual extern TxListeningAudioState ListeningState { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(204)]
+        public virtual extern TxListeningAudioState ListeningState { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispId(15)]
-        public virtual extern int PlayNumberOfDevs { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(15)]
+        public virtual extern int PlayNumberOfDevs { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispId(17)]
-        public virtual extern TxPlayingState PlayingState { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(17)]
+        public virtual extern TxPlayingState PlayingState { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispId(16)]
-        public virtual extern int RecNumberOfDevs { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(16)]
+        public virtual extern int RecNumberOfDevs { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispId(19)]
-        public virtual extern TxRecordingState RecordingState { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(19)]
+        public virtual extern TxRecordingState RecordingState { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispId(24)]
-        public virtual extern bool SilenceDetectionEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(24)]
+        public virtual extern bool SilenceDetectionEnabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(25)]
-        public virtual extern int SilenceDetectionLevel { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(25)]
+        public virtual extern int SilenceDetectionLevel { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(26)]
-        public virtual extern int SilenceDetectionSeconds { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(26)]
+        public virtual extern int SilenceDetectionSeconds { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(20)]
-        public virtual extern bool TimerPlayEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(20)]
+        public virtual extern bool TimerPlayEnabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(21)]
-        public virtual extern int TimerPlayMilliseconds { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(21)]
+        public virtual extern int TimerPlayMilliseconds { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(22)]
-        public virtual extern bool TimerRecEnabled { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(22)]
+        public virtual extern bool TimerRecEnabled { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(23)]
-        public virtual extern int TimerRecMilliseconds { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(23)]
+        public virtual extern int TimerRecMilliseconds { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispId(34)]
-        public virtual extern string Version { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(34)]
+        public virtual extern string Version { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         // Events of the source interface, raised through IKDVoiceEvents_EventProvider.
         public virtual extern event IKDVoiceEvents_OnVUMeterEventHandler OnVUMeter;
@@ -382,119 +382,119 @@ namespace DorroNo {
         [DispIdAttribute(12)]
         public virtual extern int MixWithFile([MarshalAs(UnmanagedType.BStr)] string FileName, int InsertedFileVol, bool Repeatedly);
         
-        [System.Runtime.InteropServices.DispIdAttribute(48)]
-        public virtual extern bool CanCopy { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(48)]
+        public virtual extern bool CanCopy { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(45)]
-        public virtual extern bool CanPaste { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(45)]
+        public virtual extern bool CanPaste { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(70)]
-        public virtual extern int HorzScrollBarPos { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(70)]
+        public virtual extern int HorzScrollBarPos { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(71)]
-        public virtual extern int HorzScrollBarSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(71)]
+        public virtual extern int HorzScrollBarSize { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(16)]
-        public virtual extern uint InRangeBackColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(16)]
+        public virtual extern uint InRangeBackColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(15)]
-        public virtual extern uint InRangeWaveColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(15)]
+        public virtual extern uint InRangeWaveColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(30)]
-        public virtual extern bool IsEmpty { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(30)]
+        public virtual extern bool IsEmpty { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(68)]
-        public virtual extern string LicenseKey { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(68)]
+        public virtual extern string LicenseKey { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(69)]
-        public virtual extern string LicenseName { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(69)]
+        public virtual extern string LicenseName { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(35)]
-        public virtual extern uint MarginColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(35)]
+        public virtual extern uint MarginColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(36)]
-        public virtual extern int MarginSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(36)]
+        public virtual extern int MarginSize { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(37)]
-        public virtual extern bool MouseCanSetPosition { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(37)]
+        public virtual extern bool MouseCanSetPosition { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(38)]
-        public virtual extern bool MouseCanSetPositionLimits { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(38)]
+        public virtual extern bool MouseCanSetPositionLimits { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(39)]
-        public virtual extern bool MouseCanSetSelection { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(39)]
+        public virtual extern bool MouseCanSetSelection { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(14)]
-        public virtual extern uint OutOfRangeBackColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(14)]
+        public virtual extern uint OutOfRangeBackColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(13)]
-        public virtual extern uint OutOfRangeWaveColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(13)]
+        public virtual extern uint OutOfRangeWaveColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(20)]
-        public virtual extern int Position { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(20)]
+        public virtual extern int Position { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(25)]
-        public virtual extern string PositionAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(25)]
+        public virtual extern string PositionAsTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(19)]
-        public virtual extern uint PositionLineColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(19)]
+        public virtual extern uint PositionLineColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(22)]
-        public virtual extern int PositionMax { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(22)]
+        public virtual extern int PositionMax { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(27)]
-        public virtual extern string PositionMaxAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(27)]
+        public virtual extern string PositionMaxAsTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(21)]
-        public virtual extern int PositionMin { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(21)]
+        public virtual extern int PositionMin { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(26)]
-        public virtual extern string PositionMinAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(26)]
+        public virtual extern string PositionMinAsTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(24)]
-        public virtual extern int SelEnd { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(24)]
+        public virtual extern int SelEnd { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(29)]
-        public virtual extern string SelEndAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(29)]
+        public virtual extern string SelEndAsTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(23)]
-        public virtual extern int SelStart { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(23)]
+        public virtual extern int SelStart { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(28)]
-        public virtual extern string SelStartAsTime { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(28)]
+        public virtual extern string SelStartAsTime { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(18)]
-        public virtual extern uint SelectionBackColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(18)]
+        public virtual extern uint SelectionBackColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(17)]
-        public virtual extern uint SelectionWaveColor { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(17)]
+        public virtual extern uint SelectionWaveColor { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(34)]
-        public virtual extern TxTimeFormat TimeFormat { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(34)]
+        public virtual extern TxTimeFormat TimeFormat { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(1)]
-        public virtual extern string Version { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(1)]
+        public virtual extern string Version { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(44)]
-        public virtual extern bool Visible { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] set; }
+        [DispIdAttribute(44)]
+        public virtual extern bool Visible { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(42)]
-        public virtual extern int WaveBitsPerSample { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(42)]
+        public virtual extern int WaveBitsPerSample { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(41)]
-        public virtual extern int WaveChannels { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(41)]
+        public virtual extern int WaveChannels { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(32)]
-        public virtual extern string WaveFileName { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(32)]
+        public virtual extern string WaveFileName { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(40)]
-        public virtual extern int WaveSamplesPerSec { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(40)]
+        public virtual extern int WaveSamplesPerSec { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(31)]
-        public virtual extern int WaveSize { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(31)]
+        public virtual extern int WaveSize { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
-        [System.Runtime.InteropServices.DispIdAttribute(33)]
-        public virtual extern float WaveZoom { [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        [DispIdAttribute(33)]
+        public virtual extern float WaveZoom { [MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         // Events of the source interface, raised through IKDWaveEditorEvents_EventProvider.
         public virtual extern event IKDWaveEditorEvents_OnEditChangeEventHandler OnEditChange;

@@ -232,17 +232,17 @@ namespace DorroNo
 	public interface IKDWaveEditor
 	{
 		
-		[System.Runtime.InteropServices.DispIdAttribute(48)]
-		bool CanCopy { get; }
+		[System.Runtime.InteropServices.DispIdAttribute(2)]
+		int WaveLoad([MarshalAs(UnmanagedType.BStr)] string FileName, float Zoom);
 		
-		[System.Runtime.InteropServices.DispIdAttribute(45)]
-		bool CanPaste { get; }
-		
-		[System.Runtime.InteropServices.DispIdAttribute(11)]
-		void Clear();
+		[System.Runtime.InteropServices.DispIdAttribute(3)]
+		int InsertFromFile([MarshalAs(UnmanagedType.BStr)] string FileName, int InsertPos);
 		
 		[System.Runtime.InteropServices.DispIdAttribute(4)]
 		int CopyToFile([MarshalAs(UnmanagedType.BStr)] string FileName);
+		
+		[System.Runtime.InteropServices.DispIdAttribute(5)]
+		int EditPasteAt(int PastePos);
 		
 		[System.Runtime.InteropServices.DispIdAttribute(6)]
 		int EditCopy();
@@ -253,12 +253,27 @@ namespace DorroNo
 		[System.Runtime.InteropServices.DispIdAttribute(8)]
 		int EditDelete();
 		
-		[System.Runtime.InteropServices.DispIdAttribute(5)]
-		int EditPasteAt(int PastePos);
+		[System.Runtime.InteropServices.DispIdAttribute(9)]
+		bool SelectionIsActive();
+		
+		[System.Runtime.InteropServices.DispIdAttribute(10)]
+		int SetSelection(int SelStart, int SelEnd);
+		
+		[System.Runtime.InteropServices.DispIdAttribute(11)]
+		void Clear();
 		
 		[System.Runtime.InteropServices.DispIdAttribute(46)]
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
 		string GetErrorMsg(int MsgID);
+		
+		[System.Runtime.InteropServices.DispIdAttribute(12)]
+		int MixWithFile([MarshalAs(UnmanagedType.BStr)] string FileName, int InsertedFileVol, bool Repeatedly);
+		
+		[System.Runtime.InteropServices.DispIdAttribute(48)]
+		bool CanCopy { get; }
+		
+		[System.Runtime.InteropServices.DispIdAttribute(45)]
+		bool CanPaste { get; }
 		
 		[System.Runtime.InteropServices.DispIdAttribute(70)]
 		int HorzScrollBarPos { get; set; }
@@ -271,9 +286,6 @@ namespace DorroNo
 		
 		[System.Runtime.InteropServices.DispIdAttribute(15)]
 		uint InRangeWaveColor { get; set; }
-		
-		[System.Runtime.InteropServices.DispIdAttribute(3)]
-		int InsertFromFile([MarshalAs(UnmanagedType.BStr)] string FileName, int InsertPos);
 		
 		[System.Runtime.InteropServices.DispIdAttribute(30)]
 		bool IsEmpty { get; }
@@ -289,9 +301,6 @@ namespace DorroNo
 		
 		[System.Runtime.InteropServices.DispIdAttribute(36)]
 		int MarginSize { get; set; }
-		
-		[System.Runtime.InteropServices.DispIdAttribute(12)]
-		int MixWithFile([MarshalAs(UnmanagedType.BStr)] string FileName, int InsertedFileVol, bool Repeatedly);
 		
 		[System.Runtime.InteropServices.DispIdAttribute(37)]
 		bool MouseCanSetPosition { get; set; }
@@ -344,14 +353,8 @@ namespace DorroNo
 		[System.Runtime.InteropServices.DispIdAttribute(18)]
 		uint SelectionBackColor { get; set; }
 		
-		[System.Runtime.InteropServices.DispIdAttribute(9)]
-		bool SelectionIsActive();
-		
 		[System.Runtime.InteropServices.DispIdAttribute(17)]
 		uint SelectionWaveColor { get; set; }
-		
-		[System.Runtime.InteropServices.DispIdAttribute(10)]
-		int SetSelection(int SelStart, int SelEnd);
 		
 		[System.Runtime.InteropServices.DispIdAttribute(34)]
 		TxTimeFormat TimeFormat { get; set; }
@@ -370,9 +373,6 @@ namespace DorroNo
 		
 		[System.Runtime.InteropServices.DispIdAttribute(32)]
 		string WaveFileName { get; }
-		
-		[System.Runtime.InteropServices.DispIdAttribute(2)]
-		int WaveLoad([MarshalAs(UnmanagedType.BStr)] string FileName, float Zoom);
 		
 		[System.Runtime.InteropServices.DispIdAttribute(40)]
 		int WaveSamplesPerSec { get; }
