@@ -18,6 +18,7 @@ namespace DorroNo.Tests
         [Fact]
         public void PhoneEventsReachTheirHandlers()
         {
+            // Enum values that share their number with another name are logged as numbers.
             Check<IKDPhoneEvents, IKDPhoneEvents_Event>(new KDPhoneStandIn(), log => new Delegate[]
             {
                 new IKDPhoneEvents_OnExtPhoneChangedEventHandler(state => log($"ExtPhoneChanged {state}")),
@@ -25,7 +26,7 @@ namespace DorroNo.Tests
                 new IKDPhoneEvents_OnCallInfoEventHandler((type, text, number, call) => log($"CallInfo {type} {text} {number} {call}")),
                 new IKDPhoneEvents_OnCallStateEventHandler((state, p1, p2, call) => log($"CallState {state} {p1} {p2} {call}")),
                 new IKDPhoneEvents_OnCalledIDEventHandler((error, number, name, call) => log($"CalledID {error} {number} {name} {call}")),
-                new IKDPhoneEvents_OnConsultCallStateEventHandler((state, p1, consult, primary) => log($"ConsultCallState {state} {p1} {consult} {primary}")),
+                new IKDPhoneEvents_OnConsultCallStateEventHandler((state, p1, consult, primary) => log($"ConsultCallState {(int)state} {p1} {consult} {primary}")),
                 new IKDPhoneEvents_OnExtDevHandSetChangedEventHandler(() => log("HandSetChanged")),
                 new IKDPhoneEvents_OnExtDevAuxChangedEventHandler(() => log("AuxChanged")),
                 new IKDPhoneEvents_OnHookStateEventHandler(onHook => log($"HookState {onHook}")),
@@ -33,7 +34,7 @@ namespace DorroNo.Tests
                 new IKDPhoneEvents_OnFaxToneDetectedEventHandler(call => log($"FaxToneDetected {call}")),
                 new IKDPhoneEvents_OnDigitDetectedEventHandler((digit, call) => log($"DigitDetected {digit} {call}")),
                 new IKDPhoneEvents_OnBeforeDisconnectEventHandler(call => log($"BeforeDisconnect {call}")),
-                new IKDPhoneEvents_OnLineStateEventHandler((state, p1) => log($"LineState {state} {p1}")),
+                new IKDPhoneEvents_OnLineStateEventHandler((state, p1) => log($"LineState {(int)state} {p1}")),
             }, s =>
             {
                 s.OnExtPhoneChanged(TxExtPhoneState.tpsRingVolume);
@@ -51,8 +52,8 @@ namespace DorroNo.Tests
                 s.OnBeforeDisconnect(71);
                 s.OnLineState(TxLineState.lsError, 6);
             }, "ExtPhoneChanged tpsRingVolume", "ToneDetected 3 71", "CallInfo tiUserInfo note 5 71", "CallState csConnected 1 2 71",
-                "CalledID 0 200 Desk 71", "ConsultCallState ccsDialing 4 72 71", "HandSetChanged", "AuxChanged", "HookState True",
-                "CallerID 1 0101234 Kim 71", "FaxToneDetected 71", "DigitDetected # 71", "BeforeDisconnect 71", "LineState lsError 6");
+                "CalledID 0 200 Desk 71", $"ConsultCallState {(int)TxConsultCallState.ccsDialing} 4 72 71", "HandSetChanged", "AuxChanged", "HookState True",
+                "CallerID 1 0101234 Kim 71", "FaxToneDetected 71", "DigitDetected # 71", "BeforeDisconnect 71", $"LineState {(int)TxLineState.lsError} 6");
         }
 
         [Fact]
@@ -80,8 +81,8 @@ namespace DorroNo.Tests
         {
             Check<IKDSpeakEvents, IKDSpeakEvents_Event>(new StandInConnectionPointContainer(typeof(IKDSpeakEvents)), log => new Delegate[]
             {
-                new IKDSpeakEvents_OnSpeakStateEventHandler((state, text) => log($"SpeakState {state} {text}")),
-            }, s => s.OnSpeakState(TxSpeakState.spsSpeakResumed, "hello"), "SpeakState spsSpeakResumed hello");
+                new IKDSpeakEvents_OnSpeakStateEventHandler((state, text) => log($"SpeakState {(int)state} {text}")),
+            }, s => s.OnSpeakState(TxSpeakState.spsSpeakResumed, "hello"), $"SpeakState {(int)TxSpeakState.spsSpeakResumed} hello");
         }
 
         [Fact]

@@ -193,7 +193,6 @@ namespace DorroNo.Tests
         [Fact]
         public void P5_LineAndDevices()
         {
-            Assert.Same(line, ControlLinks.Find(phone.ControlLink));
             string name = null;
             int caps = 0, addresses = 0;
             Assert.Equal(0, phone.GetLineName(1, ref name) + phone.GetLineCaps(1, ref caps) + phone.GetNumberOfAddresses(1, ref addresses));

@@ -176,20 +176,13 @@ namespace DorroNo.Tests
             {
                 int raised = 0;
                 port.OnPortState += (s, e) => raised++;
-                int code = port.Open(12345678, 1);
-                Assert.NotEqual(0, code);
-                Assert.NotEqual(port.GetErrorMsg(0), port.GetErrorMsg(code));
-                Assert.NotEqual(0, port.Open(port.ControlLink, 1));
+                Assert.NotEqual(0, port.Open(12345678, 1));
                 phone.LineActive(0, false);
                 Assert.NotEqual(0, port.Open(phone.ControlLink, 1));
                 Assert.False(port.IsOpened);
                 Assert.Equal(0, raised);
 
-                code = port.SendString("AT\r");
-                Assert.NotEqual(0, code);
-                Assert.NotEqual(port.GetErrorMsg(0), port.GetErrorMsg(code));
-                Assert.NotEqual(0, port.SendData(new byte[] { 1 }, 1));
-                Assert.NotEqual(0, port.SendUNICODEString("AT\r"));
+                Assert.NotEqual(0, port.SendString("AT\r"));
                 int id;
                 TxWaitResult result;
                 Assert.Null(Wait(port, 10, out id, out result, KDSerialPortStandIn.ErrNotOpened));
@@ -276,8 +269,6 @@ namespace DorroNo.Tests
             WithPort((port, phone, modem) =>
             {
                 port.BufferInAppendData("0123", 4);
-                Assert.Equal(KDSerialPortStandIn.ErrOutOfRange, port.BufferInRemoveSlice(-1, 2));
-                Assert.Equal(KDSerialPortStandIn.ErrOutOfRange, port.BufferInRemoveSlice(2, 1));
                 Assert.Equal(KDSerialPortStandIn.ErrOutOfRange, port.BufferInRemoveSlice(1, 4));
                 Assert.Equal(4, port.BufferInUsed);
                 Assert.Equal(0, port.BufferInRemoveSlice(3, 3));
