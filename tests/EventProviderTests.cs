@@ -180,7 +180,8 @@ namespace DorroNo.Tests
         /// (the provider named by the interface's ComEventInterface attribute), and adds through that
         /// interface two handlers on each event, A's then B's, each advising its own sink. Every
         /// event raised reaches A's handler, then B's, with its arguments; once A's handlers are
-        /// removed only B's are reached; Dispose unadvises B's sinks.
+        /// removed only B's are reached; Dispose unadvises B's sinks. Removing a handler from a
+        /// provider that holds none does nothing.
         /// </summary>
         /// <param name="handlers">One handler per event, each logging the event's name and arguments.</param>
         /// <param name="raise">Raises every event on a sink, in the order of <paramref name="expected"/>.</param>
@@ -222,8 +223,10 @@ namespace DorroNo.Tests
                 GC.SuppressFinalize(provider);
             }
 
-            // A provider that holds no connection point has nothing to tear down.
-            ((IDisposable)Activator.CreateInstance(providerType, container)).Dispose();
+            // A provider that holds no connection point has nothing to remove and nothing to tear down.
+            object empty = Activator.CreateInstance(providerType, container);
+            foreach (Delegate d in a) EventOf<TSource>(d).RemoveEventHandler(empty, d);
+            ((IDisposable)empty).Dispose();
         }
 
         /// <summary>The event of <typeparamref name="TSource"/> whose handler type is that of d.</summary>

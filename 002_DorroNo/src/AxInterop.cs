@@ -269,7 +269,7 @@ namespace DorroNo
             try
             {
                 // Count before removal. The end-of-list test below relies on this older value.
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -345,7 +345,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -407,7 +407,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -469,7 +469,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -531,7 +531,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -593,7 +593,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -655,7 +655,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -717,7 +717,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -779,7 +779,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -841,7 +841,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -903,7 +903,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -965,7 +965,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -1027,7 +1027,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -1089,7 +1089,7 @@ namespace DorroNo
 
             try
             {
-                int iSize = m_aEventSinkHelpers.Count;
+                int iSize = null == m_aEventSinkHelpers ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iSize; i++)
                 {
                     IKDPhoneEvents_SinkHelper helper = (IKDPhoneEvents_SinkHelper)m_aEventSinkHelpers[i];

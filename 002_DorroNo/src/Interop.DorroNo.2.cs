@@ -92,7 +92,7 @@ namespace DorroNo
 			{
 				// If no helper matches, the call does nothing. The loop bound uses the count read
 				// before RemoveAt, which holds because the loop breaks right after removing.
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDSerialPortEvents_SinkHelper iKDSerialPortEvents_SinkHelper = (IKDSerialPortEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -140,7 +140,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDSerialPortEvents_SinkHelper iKDSerialPortEvents_SinkHelper = (IKDSerialPortEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -179,7 +179,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDSerialPortEvents_SinkHelper iKDSerialPortEvents_SinkHelper = (IKDSerialPortEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -218,7 +218,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDSerialPortEvents_SinkHelper iKDSerialPortEvents_SinkHelper = (IKDSerialPortEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -372,7 +372,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDFileEvents_SinkHelper iKDFileEvents_SinkHelper = (IKDFileEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -415,7 +415,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDFileEvents_SinkHelper iKDFileEvents_SinkHelper = (IKDFileEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -454,7 +454,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDFileEvents_SinkHelper iKDFileEvents_SinkHelper = (IKDFileEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -493,7 +493,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDFileEvents_SinkHelper iKDFileEvents_SinkHelper = (IKDFileEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -650,7 +650,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDWaveEditorEvents_SinkHelper iKDWaveEditorEvents_SinkHelper = (IKDWaveEditorEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -692,7 +692,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDWaveEditorEvents_SinkHelper iKDWaveEditorEvents_SinkHelper = (IKDWaveEditorEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -731,7 +731,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDWaveEditorEvents_SinkHelper iKDWaveEditorEvents_SinkHelper = (IKDWaveEditorEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -770,7 +770,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDWaveEditorEvents_SinkHelper iKDWaveEditorEvents_SinkHelper = (IKDWaveEditorEvents_SinkHelper)this.m_aEventSinkHelpers[i];
@@ -809,7 +809,7 @@ namespace DorroNo
 		{
 			lock (this)
 			{
-				int count = this.m_aEventSinkHelpers.Count;
+				int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					IKDWaveEditorEvents_SinkHelper iKDWaveEditorEvents_SinkHelper = (IKDWaveEditorEvents_SinkHelper)this.m_aEventSinkHelpers[i];

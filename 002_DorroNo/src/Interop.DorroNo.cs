@@ -230,7 +230,7 @@ namespace DorroNo
                 int size;
                 // size is the count before any removal. It bounds the loop and also decides
                 // whether the removal below drops the last subscription.
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -319,7 +319,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -397,7 +397,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -473,7 +473,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -549,7 +549,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -730,7 +730,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -945,7 +945,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -1024,7 +1024,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -1101,7 +1101,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -1293,7 +1293,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
@@ -1370,7 +1370,7 @@ namespace DorroNo
             try
             {
                 int size;
-                size = this.m_aEventSinkHelpers.Count;
+                size = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
                 int index;
                 index = 0;
                 if ((0 < size))
